@@ -1,0 +1,16 @@
+using Selriren.DRALEDOR.DRALEDORRemProtCli;
+using System.Windows.Forms;
+using Selriren.DRALEDOR.DRALEDORLoggerConfig;
+namespace DRALEDORRemote
+{
+    /// <summary>
+    /// These are static flags shared across the application. Instances hold no state.
+    /// </summary>
+    public class Globals
+    {
+        public Globals() { }
+        public static bool configUploaded = false;
+        public static bool isConfigEncrypted = false;
+    }
+    
+}

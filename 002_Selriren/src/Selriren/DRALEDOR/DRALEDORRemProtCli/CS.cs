@@ -2,7 +2,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli {
 using System;
 using System.Xml;
 using System.Collections.Generic;
-using XMLObjectCS = Selriren.Standard.Common.XMLObjectCS;
+using XMLObjectCS = XMLObjectCS;
 /// <summary>
 /// Holds a calibration command keyword. The enum and the element text are kept apart:
 /// setValue(string) stores both, while setValue(Values) sets only the enum until MakeString writes

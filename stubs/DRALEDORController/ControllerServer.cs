@@ -442,8 +442,9 @@ namespace DRALEDORController
             vars["curCommand"] = vars["curSubCommand"] = cmd;
             motion = cmd;
             pollsLeft = 4;
+            if (cmd != "mc") mcAxis = null;
             if (cmd == "DVBRiomSignalModuleForceScan") vars["DVBFreqListReady"] = "0";
-            if (cmd == "stop") { mcAxis = null; Finish(); }
+            if (cmd == "stop") Finish();
         }
 
         // One motion step, run on every variable poll.
@@ -455,7 +456,7 @@ namespace DRALEDORController
                 foreach (KeyValuePair<string, string[]> a in Axes) if (a.Value[0] == mcAxis) axis = a.Key;
                 double speed = double.IsNaN(mcSpeed) ? Num(Config("ManualControlAzSpeed")) : mcSpeed;
                 if (axis == "fs") speed = 0.1;
-                if (!Move(axis, mcSign * speed)) mcAxis = null;
+                if (!Move(axis, mcSign * speed)) { mcAxis = null; StopMotors(); }
             }
             if (motion == "stop" || motion == "mc") return;
             if (motion == "goto")
@@ -488,7 +489,7 @@ namespace DRALEDORController
         void StopMotors()
         {
             foreach (string[] v in Axes.Values)
-                vars[v[2]] = (Num(vars[v[2]]) >= 4 ? (int)Num(vars[v[2]]) & 12 : 0).ToString();
+                vars[v[2]] = ((int)Num(vars[v[2]]) & 12).ToString();
         }
 
         void Finish()

@@ -177,6 +177,7 @@ namespace DRALEDORController
                 lock (sync)
                 {
                     received.Add(name);
+                    if (received.Count > 20000) received.RemoveRange(0, 10000);
                     if (req != null) Handle(req);
                 }
             }

@@ -485,12 +485,10 @@ namespace Selriren.DRALEDOR.VisualControls {
 
 		private void control_MouseLeave(object sender, EventArgs e)
 		{
-            MessageBox.Show(this,"Mouse Exit");
 		}
 
 		private void control_MouseEnter(object sender, EventArgs e)
 		{
-         MessageBox.Show(this,"Mouse Enter");
 		}
 
 		private void control_MouseDown() {

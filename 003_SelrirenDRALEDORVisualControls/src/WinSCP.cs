@@ -1,6 +1,6 @@
 using System;
 using System.Diagnostics;
-using Selriren.MN.DRALEDORRemProtLib;
+using Selriren.DRALEDOR.DRALEDORRemProtCli;
 
 public class WinSCP
 {

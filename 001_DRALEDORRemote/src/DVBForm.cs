@@ -746,7 +746,7 @@ namespace DRALEDORRemote
                                 }
                             }
                             MessageBox.Show(this, "Save Complete.");
-                            DRALEDORRemote.Properties.Settings.Default.romPath = sfd.InitialDirectory;
+                            DRALEDORRemote.Properties.Settings.Default.romPath = Path.GetDirectoryName(sfd.FileName);
                             DRALEDORRemote.Properties.Settings.Default.Save();
                         }
                     }

@@ -1,6 +1,5 @@
 using Selriren.DRALEDOR.DRALEDORRemProtCli;
 using System.Windows.Forms;
-using Selriren.DRALEDOR.DRALEDORLoggerConfig;
 namespace DRALEDORRemote
 {
     /// <summary>

@@ -35,7 +35,7 @@ namespace DRALEDORRemote
         ControllerVariable azCWLimitStatusValue = null;
 
         // bindable constants from AntennaGUI
-        private const string CCWLimitString = "UserAzCCWLimitr";
+        private const string CCWLimitString = "UserAzCCWLimit";
         private const string CWLimitString = "UserAzCWLimit";
         private const string pitchOffsetString = "PitchIncOffset";
         private const string rollOffsetString = "RollIncOffset";

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Selriren.DRALEDOR.DRALEDORRemProtCli;
-using Selriren.DRALEDOR.DRALEDORLoggerConfig;
 
 namespace DRALEDORRemote
 {

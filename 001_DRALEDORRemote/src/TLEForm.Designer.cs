@@ -218,6 +218,8 @@ namespace DRALEDORRemote {
       this.polCCWButton.TabIndex = 0;
       this.polCCWButton.TabStop = false;
       this.polCCWButton.Click += new System.EventHandler(this.polCCWButton_Click);
+      this.polCCWButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.polCCWButton_MouseDown);
+      this.polCCWButton.MouseUp += new System.Windows.Forms.MouseEventHandler(this.offset_MouseUp);
       // 
       // elUpButton
       // 
@@ -230,6 +232,8 @@ namespace DRALEDORRemote {
       this.elUpButton.TabIndex = 1;
       this.elUpButton.TabStop = false;
       this.elUpButton.Click += new System.EventHandler(this.elUpButton_Click);
+      this.elUpButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.elUpButton_MouseDown);
+      this.elUpButton.MouseUp += new System.Windows.Forms.MouseEventHandler(this.offset_MouseUp);
       // 
       // polCWButton
       // 
@@ -242,6 +246,8 @@ namespace DRALEDORRemote {
       this.polCWButton.TabIndex = 2;
       this.polCWButton.TabStop = false;
       this.polCWButton.Click += new System.EventHandler(this.polCWButton_Click);
+      this.polCWButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.polCWButton_MouseDown);
+      this.polCWButton.MouseUp += new System.Windows.Forms.MouseEventHandler(this.offset_MouseUp);
       // 
       // azCWButton
       // 
@@ -254,6 +260,8 @@ namespace DRALEDORRemote {
       this.azCWButton.TabIndex = 3;
       this.azCWButton.TabStop = false;
       this.azCWButton.Click += new System.EventHandler(this.azCWButton_Click);
+      this.azCWButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.azCWButton_MouseDown);
+      this.azCWButton.MouseUp += new System.Windows.Forms.MouseEventHandler(this.offset_MouseUp);
       // 
       // elDownButton
       // 
@@ -266,6 +274,8 @@ namespace DRALEDORRemote {
       this.elDownButton.TabIndex = 4;
       this.elDownButton.TabStop = false;
       this.elDownButton.Click += new System.EventHandler(this.elDownButton_Click);
+      this.elDownButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.elDownButton_MouseDown);
+      this.elDownButton.MouseUp += new System.Windows.Forms.MouseEventHandler(this.offset_MouseUp);
       // 
       // azCCWButton
       // 
@@ -278,6 +288,8 @@ namespace DRALEDORRemote {
       this.azCCWButton.TabIndex = 5;
       this.azCCWButton.TabStop = false;
       this.azCCWButton.Click += new System.EventHandler(this.azCCWButton_Click);
+      this.azCCWButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.azCCWButton_MouseDown);
+      this.azCCWButton.MouseUp += new System.Windows.Forms.MouseEventHandler(this.offset_MouseUp);
       // 
       // TLEForm
       // 

@@ -8,7 +8,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using DRALEDORRemote.Objects;
 using Selriren.DRALEDOR.DRALEDORRemProtCli;
 using XMLObjectCS;
 

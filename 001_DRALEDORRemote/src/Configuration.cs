@@ -4,8 +4,6 @@ using Selriren.DRALEDOR.DRALEDORRemProtCli;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Reflection;
-using VisualControls;
-using Selriren.DRALEDOR.DRALEDORProgress;
 using System.Linq;
 
 
@@ -202,6 +200,7 @@ namespace DRALEDORRemote
 
             satnameDetails = remoteConnection.dataSource.BindVariable("satnameDetails");
             satnameDetails.ValueChanged += new EventHandler(satnameDetails_ValueChanged);
+            remoteConnection.BuildVariableRequests();
 
             //set the config set file objects
             sigConfigCurrent = new ConfigSetFile();
@@ -219,6 +218,14 @@ namespace DRALEDORRemote
             updateOldTar = true;
             updateOldFeed = true;
 
+			//setup the feed choices; done before the requests below, as the feed reply builds its sets from them
+			if (use46mFeedChoices)
+				feedChoices = new List<string>() { "C-LP", customFeedName, "Ku-LP", "Ka-LP", "C-CP", "X-CP", "Ku-CP", "Ka-CP", "L", "S", "Q", "Ka (EXTENDED)" ,"C-CP (MOTORIZED)", "Ka-CP (MOTORIZED)","C-LP-2" };
+			else
+				feedChoices = new List<string>() { "C-LP", "X-LP", "Ku-LP", "Ka-LP", "C-CP", "X-CP", "Ku-CP", "Ka-CP", "L", "S", "Q", "Ka (EXTENDED)", "C-CP (MOTORIZED)", "Ka-CP (MOTORIZED)","C-LP-2" };
+
+            remoteConnection.SatListRespEvent += new SatListRespEventHandler(remoteConnection_SatListRespEvent);
+
             //get the config sets
             remoteConnection.SendConfigSetReq();
             remoteConnection.SendSigConfigSetReq();
@@ -227,12 +234,6 @@ namespace DRALEDORRemote
 
             remoteConnection.ConnectStatusEvent += new ConnectStatusEventHandler(remoteConnection_ConnectStatusEvent);
             remoteConnection.LoginResponseEvent += new LoginResponseEventHandler(remoteConnection_LoginResponseEvent);
-			
-			//setup the feed choices
-			if (use46mFeedChoices)
-				feedChoices = new List<string>() { "C-LP", customFeedName, "Ku-LP", "Ka-LP", "C-CP", "X-CP", "Ku-CP", "Ka-CP", "L", "S", "Q", "Ka (EXTENDED)" ,"C-CP (MOTORIZED)", "Ka-CP (MOTORIZED)","C-LP-2" };
-			else
-				feedChoices = new List<string>() { "C-LP", "X-LP", "Ku-LP", "Ka-LP", "C-CP", "X-CP", "Ku-CP", "Ka-CP", "L", "S", "Q", "Ka (EXTENDED)", "C-CP (MOTORIZED)", "Ka-CP (MOTORIZED)","C-LP-2" };
         }
 
         /// <summary>

@@ -148,7 +148,7 @@ namespace DRALEDORRemote
             // 
             // addButton
             // 
-            this.addButton.Location = new System.Drawing.Point(234, 4);
+            this.addButton.Location = new System.Drawing.Point(386, 4);
             this.addButton.Size = new System.Drawing.Size(72, 23);
             this.addButton.Text = "Add";
             this.addButton.Name = "addButton";
@@ -158,7 +158,7 @@ namespace DRALEDORRemote
             // 
             // removeButton
             // 
-            this.removeButton.Location = new System.Drawing.Point(310, 4);
+            this.removeButton.Location = new System.Drawing.Point(462, 4);
             this.removeButton.Size = new System.Drawing.Size(72, 23);
             this.removeButton.Text = "Remove";
             this.removeButton.Name = "removeButton";
@@ -200,7 +200,7 @@ namespace DRALEDORRemote
             // 
             // genericDownloadButton
             // 
-            this.genericDownloadButton.Location = new System.Drawing.Point(386, 4);
+            this.genericDownloadButton.Location = new System.Drawing.Point(234, 4);
             this.genericDownloadButton.Size = new System.Drawing.Size(72, 23);
             this.genericDownloadButton.Text = "Download";
             this.genericDownloadButton.Name = "genericDownloadButton";
@@ -210,7 +210,7 @@ namespace DRALEDORRemote
             // 
             // genericUploadButton
             // 
-            this.genericUploadButton.Location = new System.Drawing.Point(462, 4);
+            this.genericUploadButton.Location = new System.Drawing.Point(310, 4);
             this.genericUploadButton.Size = new System.Drawing.Size(72, 23);
             this.genericUploadButton.Text = "Upload";
             this.genericUploadButton.Name = "genericUploadButton";

@@ -21,7 +21,7 @@ namespace DRALEDORRemote
         private string currentTab = tabCore;
         private string configFilePath = "";
         private bool searchActive = false;
-        private bool forceClose = false;
+        public bool forceClose = false;
         private bool maintainFocus = false;
         private bool responseRequest = false;
         public int loginLevel = 0;

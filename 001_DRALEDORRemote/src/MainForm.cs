@@ -47,7 +47,7 @@ namespace DRALEDORRemote
             manualControl.PaneTitle = "Manual Control";
             commandBox.SetManualControl(manualControl);
             statusBox.SetBounds(5, 30, 300, 440);
-            commandBox.SetBounds(310, 30, 160, commandBox.DefaultHeight);
+            commandBox.SetBounds(310, 30, 160, commandBox.DefaultHeight + commandBox.TitleBoxHeight);
             manualControl.Location = new Point(475, 30);
             alarmScroller.SetBounds(5, 480, 750, 30);
             Controls.AddRange(new Control[] { statusBox, commandBox, manualControl, alarmScroller, menu });

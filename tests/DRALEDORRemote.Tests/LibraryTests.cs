@@ -47,7 +47,8 @@ namespace DRALEDORRemote.Tests
                 + "<field.data index=\"3\" data=\"stop\" /></variable.data.resp>"));
             remote.dataSource.UpdateData(data);
             Assert.Equal("181.5", pedaz.Value);
-            Assert.Equal(1, changes);
+            // ValueChanged is posted through the context BindVariable captured (xunit's, here).
+            Assert.True(TestUi.PumpUntil(() => changes == 1));
 
             // A reload keeps the bound variable under its new index, and drops the one nothing bound.
             fields = new VariableFldList();

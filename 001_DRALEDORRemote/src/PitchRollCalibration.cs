@@ -264,6 +264,7 @@ namespace DRALEDORRemote
                 this.manualFastAzSpeed = this.remoteConnection.ControllerConfig.GetBindableItem(manualFastAzSpeedString);
 
                 this.remoteConnection.ConnectStatusEvent += new ConnectStatusEventHandler(remoteConnection_ConnectStatusEvent);
+                this.remoteConnection.BuildVariableRequests();
             }
         }
 

@@ -40,6 +40,7 @@ namespace DRALEDORRemote
             // read as text each time the visibility filter runs.
             latitude = remoteConnection.dataSource.BindVariable("lat");
             longitude = remoteConnection.dataSource.BindVariable("long");
+            remoteConnection.BuildVariableRequests();
             currentCSF = new ConfigSetFile();
             remoteConnection.SendConfigSetReq();
             remoteConnection.SatListRespEvent += new SatListRespEventHandler(remoteConnection_SatListRespEvent);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -14,18 +15,34 @@ namespace DRALEDORRemote.Tests
     /// </summary>
     public static class TestUi
     {
-        public static void Run(Action body)
+        // Mono's WindowsFormsSynchronizationContext posts through one static control made on the
+        // first thread that creates such a context, so every test's UI work runs on that one thread.
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static TestUi()
         {
-            Exception failure = null;
             Thread thread = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                try { body(); }
-                catch (Exception e) { failure = e; }
+                foreach (Action action in work.GetConsumingEnumerable())
+                    action();
             });
+            thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            thread.Join();
+        }
+
+        public static void Run(Action body)
+        {
+            Exception failure = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            work.Add(() =>
+            {
+                try { body(); }
+                catch (Exception e) { failure = e; }
+                done.Set();
+            });
+            done.WaitOne();
             if (failure != null)
                 throw new Exception("UI thread failed: " + failure.Message, failure);
         }

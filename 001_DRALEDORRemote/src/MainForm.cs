@@ -291,6 +291,12 @@ namespace DRALEDORRemote
 
         public void OpenRFChannelControl()
         {
+            // The window serves level 4 and above; it closes itself on a lower login.
+            if (loginLevel < 4)
+            {
+                MessageBox.Show("RF channel control needs login level 4 or above.");
+                return;
+            }
             if (!IsOpen(rfChannelControl))
             {
                 rfChannelControl = new RFChannelControl();

@@ -122,6 +122,8 @@ namespace DRALEDORController
         public void SetVariable(string name, string value) { lock (sync) vars[name] = value; }
         public string Config(string name) { lock (sync) return config[name].m_Value.getValue(); }
         public List<string> Received { get { lock (sync) return new List<string>(received); } }
+        /// <summary>The value the last put.config.file kept for the item.</summary>
+        public string SavedConfig(string name) { lock (sync) return savedConfig[name]; }
 
         public void Start(string address, int port)
         {

@@ -144,7 +144,8 @@ namespace DRALEDORRemote
         /// </summary>
         void remoteConnection_SatListRespEvent(object sender, SatListRespEventArgs e)
         {
-            if (e.SatListResp == null || e.SatListResp.m_SatEntryList == null)
+            // A window closed for real stays subscribed; it has no handle then.
+            if (!IsHandleCreated || e.SatListResp == null || e.SatListResp.m_SatEntryList == null)
                 return;
             List<SatEntryList.Items> items = new List<SatEntryList.Items>(e.SatListResp.m_SatEntryList.m_Items);
             Invoke(new MethodInvoker(delegate

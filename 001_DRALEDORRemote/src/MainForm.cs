@@ -205,12 +205,14 @@ namespace DRALEDORRemote
 
         public void OpenConfiguration()
         {
-            if (configuration == null)
+            // A lost connection closes the form for real.
+            if (configuration == null || configuration.IsDisposed)
             {
                 configuration = new Configuration();
                 configuration.loginLevel = loginLevel;
                 configuration.use46mFeedChoices = false;
-                configuration.CreateControl();
+                // Its reply handlers Invoke: the handle must exist before replies arrive.
+                IntPtr handle = configuration.Handle;
                 configuration.SetRemoteConnection(remote);
             }
             ShowWindow(configuration);
@@ -222,7 +224,7 @@ namespace DRALEDORRemote
             {
                 satList = new SatList();
                 satList.userLevel = loginLevel;
-                satList.CreateControl();
+                IntPtr handle = satList.Handle;
                 satList.SetRemoteConnection(remote);
             }
             ShowWindow(satList);
@@ -232,7 +234,7 @@ namespace DRALEDORRemote
         {
             using (tleForm = new TLEForm())
             {
-                tleForm.CreateControl();
+                IntPtr handle = tleForm.Handle;
                 tleForm.DRALEDORRemoteConnection = remote;
                 tleForm.ShowDialog(this);
             }
@@ -244,7 +246,7 @@ namespace DRALEDORRemote
             {
                 dvbForm = new DVBForm();
                 dvbForm.loginLevel = loginLevel;
-                dvbForm.CreateControl();
+                IntPtr handle = dvbForm.Handle;
                 dvbForm.DRALEDORRemoteConnection = remote;
             }
             ShowWindow(dvbForm);

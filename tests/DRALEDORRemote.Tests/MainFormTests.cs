@@ -53,8 +53,7 @@ namespace DRALEDORRemote.Tests
                     fill.Start();
                     ToolStripMenuItem file = (ToolStripMenuItem)main.menu.Items[0];
                     file.DropDownItems[0].PerformClick();
-                    Assert.True(TestUi.PumpUntil(() => main.remote.CurrentUser == "admin"));
-                    Assert.Equal(9, main.loginLevel);
+                    Assert.True(TestUi.PumpUntil(() => main.remote.CurrentUser == "admin" && main.loginLevel == 9));
                     main.OpenDVBForm();
                     Assert.Equal(9, main.dvbForm.loginLevel);
                     main.Close();

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -20,6 +21,15 @@ namespace DRALEDORRemote.Tests
             Thread thread = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                // Mono's context posts through one static control made on the first UI thread; give
+                // it one on this thread, or posts from later tests go to a thread that has ended.
+                FieldInfo invokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+                if (invokeControl != null)
+                {
+                    Control control = new Control();
+                    control.CreateControl();
+                    invokeControl.SetValue(null, control);
+                }
                 try { body(); }
                 catch (Exception e) { failure = e; }
             });

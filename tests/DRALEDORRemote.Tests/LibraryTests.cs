@@ -28,6 +28,8 @@ namespace DRALEDORRemote.Tests
         [Fact]
         public void BoundVariableGetsValueAndIsPolled()
         {
+            // No UI context here: xunit's own would post ValueChanged to the thread pool, after the checks.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             var remote = new Selriren.DRALEDOR.DRALEDORRemProtCli.DRALEDORRemote();
             ControllerVariable pedaz = remote.dataSource.BindVariable("pedaz");
             Assert.Equal("", pedaz.Value);

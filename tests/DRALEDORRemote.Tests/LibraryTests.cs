@@ -28,6 +28,7 @@ namespace DRALEDORRemote.Tests
         [Fact]
         public void BoundVariableGetsValueAndIsPolled()
         {
+            TestUi.Run(() => {
             var remote = new Selriren.DRALEDOR.DRALEDORRemProtCli.DRALEDORRemote();
             ControllerVariable pedaz = remote.dataSource.BindVariable("pedaz");
             Assert.Equal("", pedaz.Value);
@@ -47,7 +48,7 @@ namespace DRALEDORRemote.Tests
                 + "<field.data index=\"3\" data=\"stop\" /></variable.data.resp>"));
             remote.dataSource.UpdateData(data);
             Assert.Equal("181.5", pedaz.Value);
-            // ValueChanged is posted through the context BindVariable captured (xunit's, here).
+            // ValueChanged is posted through the UI context that BindVariable captured.
             Assert.True(TestUi.PumpUntil(() => changes == 1));
 
             // A reload keeps the bound variable under its new index, and drops the one nothing bound.
@@ -57,6 +58,7 @@ namespace DRALEDORRemote.Tests
             remote.BuildVariableRequests();
             Assert.Equal(new List<int> { 9 }, PollList(remote));
             Assert.Same(pedaz, remote.dataSource.BindVariable("pedaz"));
+            });
         }
 
         public class Row

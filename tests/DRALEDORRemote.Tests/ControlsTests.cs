@@ -27,8 +27,8 @@ namespace DRALEDORRemote.Tests
         {
             TestUi.Run(() =>
             {
-                Form[] forms = { new AutoConfig(), new ModDownload("127.0.0.1"), new ModRemove("127.0.0.1"),
-                    new ModemForm(), new MoveTo(), new ShowMovesForm(), new SystemLog() };
+                // ModDownload and ModRemove list the controller's files as they are built (FileJobsTests).
+                Form[] forms = { new AutoConfig(), new ModemForm(), new MoveTo(), new ShowMovesForm(), new SystemLog() };
                 foreach (Form f in forms)
                     f.Dispose();
             });

@@ -42,7 +42,9 @@ namespace DRALEDORRemote.Tests
                 catch (Exception e) { failure = e; }
                 done.Set();
             });
-            done.WaitOne();
+            // A modal window nobody answers would block the UI thread for good.
+            if (!done.WaitOne(180000))
+                throw new TimeoutException("UI thread blocked, by a modal window left open?");
             if (failure != null)
                 throw new Exception("UI thread failed: " + failure.Message, failure);
         }

@@ -1,0 +1,1 @@
+beacon tracking module (stand-in content)

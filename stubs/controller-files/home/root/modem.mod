@@ -1,0 +1,1 @@
+modem module (stand-in content)

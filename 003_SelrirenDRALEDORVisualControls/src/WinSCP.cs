@@ -98,7 +98,7 @@ public class WinSCP
     public static string parseOutFileName(string location)
     {
         string fileName = "";
-        string[] split = location.Split('\\');
+        string[] split = location.Split('\\', '/');
         foreach (string s in split) {
             fileName = s;
         }

@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Selriren.DRALEDOR.VisualControls;
+using Xunit;
+
+namespace DRALEDORRemote.Tests
+{
+    /// <summary>
+    /// Jobs that reach the controller's files through stubs/WinSCP/WinSCP.com, and the power switch.
+    /// Each test runs from stubs/ (where the program finds WinSCP\WinSCP.com) against a copy of
+    /// stubs/controller-files, so the tracked folder stays as it is.
+    /// </summary>
+    public class FileJobsTests : IDisposable
+    {
+        static readonly string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
+        readonly string files = Path.Combine(Path.GetTempPath(), "controller-files-" + Guid.NewGuid().ToString("N"));
+        readonly string oldDirectory = Environment.CurrentDirectory;
+
+        public FileJobsTests()
+        {
+            foreach (string dir in Directory.GetDirectories(Path.Combine(Stubs, "controller-files"), "*", SearchOption.AllDirectories))
+                Directory.CreateDirectory(dir.Replace(Path.Combine(Stubs, "controller-files"), files));
+            foreach (string file in Directory.GetFiles(Path.Combine(Stubs, "controller-files"), "*", SearchOption.AllDirectories))
+                File.Copy(file, file.Replace(Path.Combine(Stubs, "controller-files"), files));
+            Environment.SetEnvironmentVariable("CONTROLLER_FILES", files);
+            Environment.CurrentDirectory = Stubs;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = oldDirectory;
+            Environment.SetEnvironmentVariable("CONTROLLER_FILES", null);
+            Directory.Delete(files, true);
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        /// <summary>Answers every message box (also those shown from workers) with the given button.</summary>
+        static Timer Answer(DialogResult answer)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                    box.BeginInvoke((MethodInvoker)(() => box.DialogResult = answer));
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void RiomUploadIsListedAndDeleteRemovesIt()
+        {
+            string payload = Path.Combine(Path.GetTempPath(), "NAV_v9.hex");
+            File.WriteAllText(payload, ":00000001FF\n");
+            TestUi.Run(() =>
+            {
+                Timer yes = Answer(DialogResult.Yes);
+                RIOMMaintenance form = new RIOMMaintenance();
+                form.Show();
+                CheckedListBox list = Field<CheckedListBox>(form, "deleteCheckList");
+                Assert.True(TestUi.PumpUntil(() => list.Items.Contains("EL_v3.hex")));
+
+                // What the upload button's worker runs once the file is chosen; then list again.
+                form.GetType().GetField("uploadPayloadList", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new List<string> { payload });
+                Call(form, "uploadWorker_DoWork", null, null);
+                Call(form, "populatePayloadList");
+                Assert.True(TestUi.PumpUntil(() => list.Items.Contains("NAV_v9.hex")));
+
+                list.SetItemChecked(list.Items.IndexOf("NAV_v9.hex"), true);
+                Call(form, "deletePayloadButton_Click", null, EventArgs.Empty);
+                // The worker re-enables the button after its closing message.
+                Assert.True(TestUi.PumpUntil(() => Field<Button>(form, "deletePayloadButton").Enabled));
+                Assert.DoesNotContain("NAV_v9.hex", list.Items.Cast<string>());
+                Assert.False(File.Exists(Path.Combine(files, "home/root/NAV_v9.hex")));
+                Assert.True(File.Exists(Path.Combine(files, "home/root/EL_v3.hex")));
+                yes.Dispose();
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void ModDownloadListsControllerModules()
+        {
+            TestUi.Run(() =>
+            {
+                ModDownload dialog = new ModDownload("127.0.0.1");
+                dialog.Show();
+                ComboBox types = Field<ComboBox>(dialog, "modType");
+                ComboBox names = Field<ComboBox>(dialog, "modSpec");
+                Assert.True(TestUi.PumpUntil(() => types.Items.Contains("Module")));
+                types.SelectedItem = "Module";
+                Assert.Equal(new[] { "beacon.mod", "modem.mod" }, names.Items.Cast<string>());
+                names.SelectedIndex = 1;
+                Assert.Equal("Module", dialog.moduleType);
+                Assert.Equal("modem.mod", dialog.moduleName);
+                dialog.Close();
+            });
+        }
+
+        [Fact]
+        public void PowerOffThenOnReachesTheSwitch()
+        {
+            Process xport = Process.Start(new ProcessStartInfo("python3", "XPortSwitch/xport_switch.py")
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Stubs });
+            try
+            {
+                Assert.Contains("listening", xport.StandardOutput.ReadLine());
+                Assert.Equal("127.0.0.1", XportUpdater.AddressValues.currentIP);
+                TCPMessageHandler.Connect("off");
+                TCPMessageHandler.Connect("on");
+            }
+            finally
+            {
+                xport.Kill();
+            }
+            Assert.Equal(new[] { "power off (CP1 1)", "power on (CP1 0)" },
+                xport.StandardOutput.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
+        }
+    }
+}

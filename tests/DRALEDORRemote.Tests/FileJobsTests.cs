@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Selriren.DRALEDOR.VisualControls;
 using Xunit;
@@ -89,6 +90,60 @@ namespace DRALEDORRemote.Tests
                 Assert.True(File.Exists(Path.Combine(files, "home/root/EL_v3.hex")));
                 yes.Dispose();
                 form.Close();
+            });
+        }
+
+        [Fact]
+        public void FeedDownloadWritesTheControllerAutoConfigLocally()
+        {
+            string local = Path.Combine(files, "downloaded.autoconfig.conf");
+            TestUi.Run(() =>
+            {
+                Timer ok = Answer(DialogResult.OK);
+                Configuration form = new Configuration();
+                form.GetType().GetField("autoconfigFilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, local);
+                Call(form, "downloadFeedWorker_DoWork", null, null);
+                ok.Dispose();
+                form.Dispose();
+            });
+            Assert.Equal(File.ReadAllText(Path.Combine(files, "etc/draledor.autoconfig.conf")), File.ReadAllText(local));
+        }
+
+        /// <summary>The encrypted file format Configuration.DecryptString reads: one block per
+        /// character, "&amp;&amp;" between blocks; a block is the digits of 3*c*c (newline as 33) taken two
+        /// at a time, each pair as the character 32+pair.</summary>
+        static string Encrypt(string text)
+        {
+            return string.Join("&&", text.Select(ch =>
+            {
+                int c = ch == '\n' ? 33 : ch;
+                string digits = (3 * c * c).ToString();
+                return new string(Enumerable.Range(0, (digits.Length + 1) / 2)
+                    .Select(i => (char)(32 + int.Parse(digits.Substring(2 * i, Math.Min(2, digits.Length - 2 * i))))).ToArray());
+            }));
+        }
+
+        [Fact]
+        public void EncryptedCoreUploadSendsItsValues()
+        {
+            string encrypted = Path.Combine(files, "DRALEDOR.conf");
+            File.WriteAllText(encrypted, Encrypt("#DRALEDORSecureUpload\nFullSpeedAzVelocity=12\nFullSpeedElVelocity=7\n#DRALEDORConfig End\n"));
+            TestUi.Run(() =>
+            {
+                using (ControllerSession session = new ControllerSession())
+                {
+                    session.Connect();
+                    Configuration form = new Configuration();
+                    form.SetRemoteConnection(session.Remote);
+                    form.GetType().GetField("configFilePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, encrypted);
+                    // The upload button's worker, once the file is chosen.
+                    Task upload = Task.Run(() => Call(form, "encryptedConfigUploadWorker_DoWork", null, null));
+                    Assert.True(TestUi.PumpUntil(() => upload.IsCompleted));
+                    upload.Wait();
+                    Assert.True(TestUi.PumpUntil(() => session.Server.Config("FullSpeedAzVelocity") == "12"));
+                    Assert.Equal("7", session.Server.Config("FullSpeedElVelocity"));
+                    form.Dispose();
+                }
             });
         }
 

@@ -174,7 +174,9 @@ namespace DRALEDORRemote.Tests
             try
             {
                 Assert.Contains("listening", xport.StandardOutput.ReadLine());
-                Assert.Equal("127.0.0.1", XportUpdater.AddressValues.currentIP);
+                // The XPortIP setting (default 127.0.0.1) seeds this; the test host's user.config is
+                // shared by every run on the machine, so the address is set here.
+                XportUpdater.AddressValues.currentIP = "127.0.0.1";
                 TCPMessageHandler.Connect("off");
                 TCPMessageHandler.Connect("on");
             }

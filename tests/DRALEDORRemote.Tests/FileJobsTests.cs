@@ -91,6 +91,7 @@ namespace DRALEDORRemote.Tests
                 yes.Dispose();
                 form.Close();
             });
+            File.Delete(payload);
         }
 
         [Fact]

@@ -30,6 +30,9 @@ namespace DRALEDORRemote.Tests
                 File.Copy(file, file.Replace(Path.Combine(Stubs, "controller-files"), files));
             Environment.SetEnvironmentVariable("CONTROLLER_FILES", files);
             Environment.CurrentDirectory = Stubs;
+            // WinSCP fixes its path from the working directory at first use, which may have been
+            // an earlier test's; the program's own rule again, from here.
+            WinSCP.Location = Environment.CurrentDirectory + "\\WinSCP\\WinSCP.com";
         }
 
         public void Dispose()

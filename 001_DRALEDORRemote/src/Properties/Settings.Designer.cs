@@ -9,6 +9,17 @@ namespace DRALEDORRemote.Properties
     {
         private static Settings defaultInstance = (Settings)Synchronized(new Settings());
 
+        // Mono's Save writes every setting not set in this run as empty, so ControllerAddress would
+        // come back blank after DVBForm saves romPath. Setting each to its own value keeps it.
+        public Settings()
+        {
+            SettingsSaving += delegate
+            {
+                foreach (SettingsProperty property in Properties)
+                    this[property.Name] = this[property.Name];
+            };
+        }
+
         public static Settings Default
         {
             get { return defaultInstance; }

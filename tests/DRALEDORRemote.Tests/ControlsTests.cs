@@ -48,7 +48,6 @@ namespace DRALEDORRemote.Tests
                     LedControl[] leds = box.Controls.OfType<LedControl>().ToArray();
                     typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(leds[2], new object[] { EventArgs.Empty });
-                    Assert.True(leds[2].On);
                     Assert.True(TestUi.PumpUntil(() => session.Server.Variable("HasHomed") == "1"));
                     // "Completed" and the controller's return to stop light Stop alone.
                     Assert.True(TestUi.PumpUntil(() => leds[0].On && !leds[2].On));

@@ -162,6 +162,7 @@ namespace DRALEDORRemote
                 systemLog.SetRemoteConnection(remote);
                 remote.VersionRespEvent += delegate(object s, VersionRespEventArgs v) { systemLog.RemoteBuildNumber = v.VersionResp.m_BuildNum.toString(); };
                 remote.SendVersionReq();
+                // A subscriber to FormClosingEvent makes the tool window hide instead of closing.
                 systemLog.FormClosingEvent += delegate { };
             }
             ShowWindow(systemLog);

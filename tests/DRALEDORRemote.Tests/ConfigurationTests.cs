@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Selriren.DRALEDOR.DRALEDORRemProtCli;
 using Xunit;
+using static DRALEDORRemote.Tests.TestUi;
 
 namespace DRALEDORRemote.Tests
 {
@@ -18,9 +19,7 @@ namespace DRALEDORRemote.Tests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static T F<T>(Configuration form, string field) { return (T)typeof(Configuration).GetField(field, Any).GetValue(form); }
-        static void Call(Configuration form, string method, params object[] args) { typeof(Configuration).GetMethod(method, Any).Invoke(form, args); }
-        static void Click(Configuration form, string button) { Call(form, button + "_Click", F<Control>(form, button), EventArgs.Empty); }
+        static void Click(Configuration form, string button) { Call(form, button + "_Click", Field<Control>(form, button), EventArgs.Empty); }
 
         /// <summary>The form opened as the main window opens it, with its first replies in.</summary>
         sealed class Opened : IDisposable
@@ -44,13 +43,13 @@ namespace DRALEDORRemote.Tests
                 // The replies, and the first poll of the variables the form binds.
                 ControllerVariable feedType = Session.Remote.dataSource.BindVariable("FeedType");
                 Assert.True(TestUi.PumpUntil(() => Sets != null && SigSets != null && Feeds != null &&
-                    F<ComboBox>(Form, "satelliteSelection").Items.Count == 4 && !string.IsNullOrEmpty(feedType.Value)));
+                    Field<ComboBox>(Form, "satelliteSelection").Items.Count == 4 && !string.IsNullOrEmpty(feedType.Value)));
             }
 
             public void Tab(int index)
             {
-                F<TabControl>(Form, "tabControl").SelectedIndex = index;
-                Assert.Equal(index, F<TabControl>(Form, "tabControl").SelectedIndex);
+                Field<TabControl>(Form, "tabControl").SelectedIndex = index;
+                Assert.Equal(index, Field<TabControl>(Form, "tabControl").SelectedIndex);
             }
 
             public void Dispose()
@@ -77,7 +76,7 @@ namespace DRALEDORRemote.Tests
 
         static ConfigurationCollection Rows(Configuration form, string grid)
         {
-            return (ConfigurationCollection)F<PropertyGrid>(form, grid).SelectedObject;
+            return (ConfigurationCollection)Field<PropertyGrid>(form, grid).SelectedObject;
         }
 
         static object Row(Configuration form, string grid, string itemName)
@@ -92,7 +91,7 @@ namespace DRALEDORRemote.Tests
             PropertyDescriptor row = rows.GetProperties(null).Cast<CustomPropertyDescriptor>().First(p => p.ItemName == itemName);
             object old = row.GetValue(rows);
             row.SetValue(rows, value);
-            Call(form, grid + "_PropertyValueChanged", F<PropertyGrid>(form, grid), new PropertyValueChangedEventArgs(new EditedRow(row, value), old));
+            Call(form, grid + "_PropertyValueChanged", Field<PropertyGrid>(form, grid), new PropertyValueChangedEventArgs(new EditedRow(row, value), old));
         }
 
         /// <summary>
@@ -149,7 +148,7 @@ namespace DRALEDORRemote.Tests
                     Configuration f = o.Form;
                     Edit(f, "corePropertyGrid", "UserAzCWLimit", "300");
                     Assert.True(TestUi.PumpUntil(() => o.Session.Server.Config("UserAzCWLimit") == "300"));
-                    Assert.True(F<Button>(f, "saveButton").Enabled);
+                    Assert.True(Field<Button>(f, "saveButton").Enabled);
 
                     Click(f, "undoButton");
                     Assert.True(TestUi.PumpUntil(() => o.Session.Server.Config("UserAzCWLimit") == "350"));
@@ -158,7 +157,7 @@ namespace DRALEDORRemote.Tests
                     Edit(f, "corePropertyGrid", "UserAzCWLimit", "320");
                     Click(f, "saveButton");
                     Assert.True(TestUi.PumpUntil(() => o.Session.Server.SavedConfig("UserAzCWLimit") == "320"));
-                    Assert.False(F<Button>(f, "saveButton").Enabled);
+                    Assert.False(Field<Button>(f, "saveButton").Enabled);
                 }
             });
         }
@@ -171,7 +170,7 @@ namespace DRALEDORRemote.Tests
                 using (Opened o = new Opened())
                 {
                     Configuration f = o.Form;
-                    F<TextBox>(f, "searchTextbox").Text = "az motor; pol motor";
+                    Field<TextBox>(f, "searchTextbox").Text = "az motor; pol motor";
                     Click(f, "searchButton");
                     Assert.Equal(new[] { "AzMotorMaxAngAcc", "PolMotorMaxAngAcc", "AzMotorMaxAngDec", "PolMotorMaxAngDec" }.OrderBy(n => n),
                         Rows(f, "corePropertyGrid").Cast<ConfigurationItemProperty>().Select(p => p.ItemName).OrderBy(n => n));
@@ -180,7 +179,7 @@ namespace DRALEDORRemote.Tests
                         Edit(f, "corePropertyGrid", "AzMotorMaxAngAcc", "500");
                     Assert.Equal("20", Row(f, "corePropertyGrid", "AzMotorMaxAngAcc"));
                     Assert.DoesNotContain("config.update", o.Session.Server.Received);
-                    Assert.False(F<Button>(f, "saveButton").Enabled);
+                    Assert.False(Field<Button>(f, "saveButton").Enabled);
                 }
             });
         }
@@ -193,8 +192,8 @@ namespace DRALEDORRemote.Tests
                 using (Opened o = new Opened())
                 {
                     Configuration f = o.Form;
-                    ComboBox profiles = F<ComboBox>(f, "profileSelection");
-                    ComboBox satellites = F<ComboBox>(f, "satelliteSelection");
+                    ComboBox profiles = Field<ComboBox>(f, "profileSelection");
+                    ComboBox satellites = Field<ComboBox>(f, "satelliteSelection");
                     o.Tab(1);
                     Assert.Equal(new[] { "Astra", "Hotbird" }, profiles.Items.Cast<string>());
                     Assert.Equal(o.Session.Server.Variable("curconfigset"), profiles.SelectedItem);
@@ -229,7 +228,7 @@ namespace DRALEDORRemote.Tests
                 using (Opened o = new Opened())
                 {
                     Configuration f = o.Form;
-                    TreeView tree = F<TreeView>(f, "sigTreeView");
+                    TreeView tree = Field<TreeView>(f, "sigTreeView");
                     o.Tab(2);
                     Assert.Equal(new[] { "None", "RSL", "DVB" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
 
@@ -260,7 +259,7 @@ namespace DRALEDORRemote.Tests
                 using (Opened o = new Opened())
                 {
                     Configuration f = o.Form;
-                    TreeView tree = F<TreeView>(f, "feedTreeView");
+                    TreeView tree = Field<TreeView>(f, "feedTreeView");
                     o.Tab(3);
                     Assert.Equal(o.Session.Server.Variable("FeedType"), tree.SelectedNode.Text);
 
@@ -291,21 +290,21 @@ namespace DRALEDORRemote.Tests
                 using (Opened o = new Opened())
                 {
                     Configuration f = o.Form;
-                    F<SaveFileDialog>(f, "saveFileDialog").InitialDirectory = dir;
-                    F<OpenFileDialog>(f, "openFileDialog").InitialDirectory = dir;
+                    Field<SaveFileDialog>(f, "saveFileDialog").InitialDirectory = dir;
+                    Field<OpenFileDialog>(f, "openFileDialog").InitialDirectory = dir;
                     o.Tab(1);
                     // Entire list, the save dialog, "Profiles Downloaded."
                     using (new DialogAnswers(DialogResult.Yes, DialogResult.OK, DialogResult.OK))
                         Click(f, "genericDownloadButton");
-                    string file = F<SaveFileDialog>(f, "saveFileDialog").FileName;
+                    string file = Field<SaveFileDialog>(f, "saveFileDialog").FileName;
                     Assert.Equal(dir, Path.GetDirectoryName(file));
                     File.WriteAllText(file, File.ReadAllText(file).Replace("cs.name=\"Hotbird\"", "cs.name=\"Hotbird 2\""));
 
                     // Overwrite, "Current Profile Data will be lost", the open dialog, "Profile Data Imported"
-                    F<OpenFileDialog>(f, "openFileDialog").FileName = file;
+                    Field<OpenFileDialog>(f, "openFileDialog").FileName = file;
                     using (new DialogAnswers(DialogResult.Yes, DialogResult.Yes, DialogResult.OK, DialogResult.OK))
                         Click(f, "genericUploadButton");
-                    Assert.Equal(new[] { "Astra", "Hotbird 2" }, F<ComboBox>(f, "profileSelection").Items.Cast<string>());
+                    Assert.Equal(new[] { "Astra", "Hotbird 2" }, Field<ComboBox>(f, "profileSelection").Items.Cast<string>());
                     Assert.True(TestUi.PumpUntil(() => Pair(o.Sets, "Hotbird 2", "TargetSatLongitude") == "13.0"));
                 }
             });

@@ -46,8 +46,7 @@ namespace DRALEDORRemote.Tests
                     box.RemoteConnection = session.Remote;
                     session.Connect();
                     LedControl[] leds = box.Controls.OfType<LedControl>().ToArray();
-                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(leds[2], new object[] { EventArgs.Empty });
+                    TestUi.Call(leds[2], "OnClick", EventArgs.Empty);
                     Assert.True(TestUi.PumpUntil(() => session.Server.Variable("HasHomed") == "1"));
                     // "Completed" and the controller's return to stop light Stop alone.
                     Assert.True(TestUi.PumpUntil(() => leds[0].On && !leds[2].On));

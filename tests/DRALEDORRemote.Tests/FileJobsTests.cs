@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Selriren.DRALEDOR.VisualControls;
 using Xunit;
+using static DRALEDORRemote.Tests.TestUi;
 
 namespace DRALEDORRemote.Tests
 {
@@ -40,16 +41,6 @@ namespace DRALEDORRemote.Tests
             Environment.CurrentDirectory = oldDirectory;
             Environment.SetEnvironmentVariable("CONTROLLER_FILES", null);
             Directory.Delete(files, true);
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
         /// <summary>Answers every message box (also those shown from workers) with the given button.</summary>

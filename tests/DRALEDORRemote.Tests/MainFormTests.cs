@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Selriren.DRALEDOR.VisualControls;
 using WindowActnr;
@@ -22,8 +21,7 @@ namespace DRALEDORRemote.Tests
                     Assert.True(TestUi.PumpUntil(() => main.statusBox.Controls.OfType<StatusVariable>().Any(
                         row => row.Text == "Azimuth: " + session.Server.Variable("pedaz"))));
                     LedControl manual = main.commandBox.Controls.OfType<LedControl>().First(led => led.CommandString == "mc");
-                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(manual, new object[] { EventArgs.Empty });
+                    TestUi.Call(manual, "OnClick", EventArgs.Empty);
                     Assert.True(TestUi.PumpUntil(() => session.Server.Variable("curCommand") == "mc"));
                     main.Close();
                 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -48,6 +49,15 @@ namespace DRALEDORRemote.Tests
             if (failure != null)
                 throw new Exception("UI thread failed: " + failure.Message, failure);
         }
+
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>A field of a window, read as its handlers see it.</summary>
+        public static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
+        public static T Field<T>(object o, string name) { return (T)Field(o, name); }
+
+        /// <summary>Runs a window's own handler, as its control's event would.</summary>
+        public static void Call(object o, string method, params object[] args) { o.GetType().GetMethod(method, Any).Invoke(o, args); }
 
         /// <summary>Pumps messages until the condition holds; false after the timeout.</summary>
         public static bool PumpUntil(Func<bool> condition, int timeoutMs = 15000)

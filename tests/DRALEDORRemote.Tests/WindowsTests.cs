@@ -1,21 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Selriren.DRALEDOR.DRALEDORRemProtCli;
 using Xunit;
+using static DRALEDORRemote.Tests.TestUi;
 
 namespace DRALEDORRemote.Tests
 {
     /// <summary>The program's windows, each driven through its own handlers against the controller stand-in.</summary>
     public class WindowsTests
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-        static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
-        static void Call(object o, string method, params object[] args) { o.GetType().GetMethod(method, Any).Invoke(o, args); }
-
         /// <summary>Answers the next modal windows in turn, each by the button with the given caption (filling it first if asked).</summary>
         static void Answer(Action<Form> fill, params string[] buttons)
         {

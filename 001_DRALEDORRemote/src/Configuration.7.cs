@@ -139,6 +139,28 @@ namespace DRALEDORRemote
         }
 
         /// <summary>
+        /// A config list reply (after a core Save or a login) replaces every item of ControllerConfig,
+        /// so the core grid is filled again from the new items, as Refresh or an active search fills it.
+        /// </summary>
+        void remoteConnection_ConfigListRespEvent(object sender, ConfigListRespEventArgs e)
+        {
+            if (IsHandleCreated)
+            {
+                BeginInvoke(new MethodInvoker(delegate
+                {
+                    // Search and Refresh fill the grid of currentTab.
+                    string tab = currentTab;
+                    currentTab = tabCore;
+                    if (searchActive)
+                        searchButton_Click(null, null);
+                    else
+                        refreshButton_Click(null, null);
+                    currentTab = tab;
+                }));
+            }
+        }
+
+        /// <summary>
         /// Satellite list reply: the names fill satelliteSelection in list order, so an index there
         /// is an index into satEntryListItems.
         /// </summary>

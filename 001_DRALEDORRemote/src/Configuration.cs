@@ -234,6 +234,7 @@ namespace DRALEDORRemote
 
             remoteConnection.ConnectStatusEvent += new ConnectStatusEventHandler(remoteConnection_ConnectStatusEvent);
             remoteConnection.LoginResponseEvent += new LoginResponseEventHandler(remoteConnection_LoginResponseEvent);
+            remoteConnection.ConfigListRespEvent += new ConfigListRespEventHandler(remoteConnection_ConfigListRespEvent);
         }
 
         /// <summary>

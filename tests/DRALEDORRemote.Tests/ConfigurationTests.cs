@@ -163,6 +163,31 @@ namespace DRALEDORRemote.Tests
         }
 
         [Fact]
+        public void Core_SaveShowsTheReloadedItems()
+        {
+            TestUi.Run(() =>
+            {
+                using (Opened o = new Opened())
+                {
+                    Configuration f = o.Form;
+                    int reloads = 0;
+                    o.Session.Remote.ConfigListRespEvent += delegate { reloads++; };
+                    Edit(f, "corePropertyGrid", "UserAzCWLimit", "320");
+                    Click(f, "saveButton");
+                    Assert.True(TestUi.PumpUntil(() => reloads == 1));
+
+                    // A later change at the controller, as another window makes one, reaches only the reloaded items.
+                    FormDataType change = new FormDataType();
+                    change.createData(true);
+                    change.m_Data[0].m_Name.setValue("UserAzCWLimit");
+                    change.m_Data[0].m_Value.setValue("330");
+                    o.Session.Remote.SendConfigUpdate(change);
+                    Assert.True(TestUi.PumpUntil(() => "330".Equals(Row(f, "corePropertyGrid", "UserAzCWLimit"))));
+                }
+            });
+        }
+
+        [Fact]
         public void Core_SearchFiltersAndOutOfRangeIsRefused()
         {
             TestUi.Run(() =>

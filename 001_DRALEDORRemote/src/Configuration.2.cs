@@ -563,10 +563,13 @@ namespace DRALEDORRemote
                     }
                 }
 
+                // The working target set and the profile list are rebuilt as a copy of the saved
+                // baseline, and the grid is filled from it. This discards any unsaved profile
+                // edits and any added, unsaved profile.
+                tarConfigCurrent = returnConfigSetFile(tarConfigOld, 0);
+                populateProfileSelection();
                 if (profileSelection.SelectedIndex < 0)
                     profileSelection.SelectedIndex = 0;
-                // The grid is filled from the saved baseline, and then the working target set is
-                // rebuilt as a copy of that baseline. This discards any unsaved profile edits.
                 if (this.searchActive)
                     targetPropertyGrid.SelectedObject = returnConfigCollection(tarConfigOld,
                         profileSelection.SelectedIndex, 0, searchTextbox.Text.ToString());
@@ -574,8 +577,6 @@ namespace DRALEDORRemote
                     targetPropertyGrid.SelectedObject =
                         returnConfigCollection(tarConfigOld, profileSelection.SelectedIndex, 0);
                 targetPropertyGrid.Refresh();
-
-                tarConfigCurrent = returnConfigSetFile(tarConfigOld, 0);
 
                 sendConfigUpdate(updateConfigFile);
 

@@ -246,6 +246,25 @@ namespace DRALEDORRemote.Tests
         }
 
         [Fact]
+        public void Target_UndoDropsAnAddedProfile()
+        {
+            TestUi.Run(() =>
+            {
+                using (Opened o = new Opened())
+                {
+                    Configuration f = o.Form;
+                    ComboBox profiles = Field<ComboBox>(f, "profileSelection");
+                    o.Tab(1);
+                    Click(f, "addButton");
+                    Edit(f, "targetPropertyGrid", "TargetSatLongitude", "20.0");
+                    Click(f, "undoButton");
+                    Assert.Equal(new[] { "Astra", "Hotbird" }, profiles.Items.Cast<string>());
+                    Assert.Equal(Pair(o.Sets, profiles.SelectedItem.ToString(), "TargetSatLongitude"), Row(f, "targetPropertyGrid", "TargetSatLongitude"));
+                }
+            });
+        }
+
+        [Fact]
         public void Signal_EditSaveAndDelete()
         {
             TestUi.Run(() =>

@@ -60,8 +60,10 @@ namespace DRALEDORRemote
                 profileSelection.SelectedIndex = -1;
                 previousProfileIndex = -1;
                 // The save goes first so the following request returns the list with the profile
-                // already removed. Selecting "" leaves no active profile chosen.
+                // already removed, and that reply becomes the undo baseline, as after Save.
+                // Selecting "" leaves no active profile chosen.
                 remoteConnection.SendConfigSetSave(tarConfigCurrent);
+                updateOldTar = true;
                 remoteConnection.SendConfigSetReq();
                 remoteConnection.SendConfigSetSelect("");
 

@@ -265,6 +265,31 @@ namespace DRALEDORRemote.Tests
         }
 
         [Fact]
+        public void Target_RemovedProfileStaysRemovedAfterUndoAndSave()
+        {
+            TestUi.Run(() =>
+            {
+                using (Opened o = new Opened())
+                {
+                    Configuration f = o.Form;
+                    ComboBox profiles = Field<ComboBox>(f, "profileSelection");
+                    o.Tab(1);
+                    profiles.SelectedIndex = 1;
+                    using (new DialogAnswers(DialogResult.Yes))
+                        Click(f, "removeButton");
+                    // The reply to the request after the save selects a profile again.
+                    Assert.True(TestUi.PumpUntil(() => profiles.SelectedIndex == 0));
+
+                    Click(f, "undoButton");
+                    o.Sets = null;
+                    Click(f, "saveButton");
+                    Assert.True(TestUi.PumpUntil(() => o.Sets != null));
+                    Assert.Equal(new[] { "Astra" }, o.Sets.m_CsSets.Select(s => s.m_CsName.getValue()));
+                }
+            });
+        }
+
+        [Fact]
         public void Signal_EditSaveAndDelete()
         {
             TestUi.Run(() =>

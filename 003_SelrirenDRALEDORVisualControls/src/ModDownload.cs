@@ -35,7 +35,7 @@ namespace Selriren.DRALEDOR.VisualControls
         public string moduleSpecifics = "";
         public string moduleType = "";
         /// <summary>
-        /// The first ls in DoWork lists this directory.
+        /// The first ls in DoWork lists this directory. Choosing a file sets it to that file's folder.
         /// </summary>
         public string moduleLocation = "/home/root";
         public string moduleName = "";
@@ -59,6 +59,8 @@ namespace Selriren.DRALEDOR.VisualControls
         private List<string> geoList = new List<string>();
         private List<string> generalList = new List<string>();
         private List<string> processList = new List<string>();
+        // The lines listed from /home/root/user/, so a chosen file's folder is known
+        private List<string> userList = new List<string>();
 
         // Form variables
         private System.Windows.Forms.ComboBox modType;
@@ -234,27 +236,28 @@ namespace Selriren.DRALEDOR.VisualControls
             while (checkPoint != null && !checkPoint.Equals("winscp>"))
             {
                 // A prompt line ends the previous listing. The echoed "winscp> call ls
-                // /home/root/user/" also matches the check further down, so it sets the flag
-                // again, while "winscp> call sync" leaves it off.
+                // /home/root/user/" sets the flag only after it is checked, so that prompt line is
+                // not listed, while "winscp> call sync" leaves it off. Each line is added once.
                 if (checkPoint.Contains("winscp>"))
                 {
                     moduleCheck = false;
                 }
-                if (checkPoint.Contains(".mod") && objective == "directory")
+                if (checkPoint.Contains(".mod") && objective == "directory" && !moduleCheck)
                 {
                     addItemsToBox(checkPoint);
                 }
-                if (checkPoint.Contains("magCalc") && objective == "directory")
+                if (checkPoint.Contains("magCalc") && objective == "directory" && !moduleCheck)
                 {
                     addItemsToBox(checkPoint);
-                }
-                if (checkPoint.Contains("/home/root/user/"))
-                {
-                    moduleCheck = true;
                 }
                 if (moduleCheck)
                 {
                     addItemsToBox(checkPoint);
+                    userList.Add(checkPoint);
+                }
+                if (checkPoint.Contains("/home/root/user/"))
+                {
+                    moduleCheck = true;
                 }
                 checkPoint = p.StandardOutput.ReadLine();
                 if (checkPoint != "" && checkPoint != null)
@@ -405,15 +408,16 @@ namespace Selriren.DRALEDOR.VisualControls
             }
             else
             {
-                Close();
+                DialogResult = DialogResult.OK;
             }
         }
 
         private void modSpec_SelectedIndexChanged_1(object sender, EventArgs e)
         {
             // This is set from the same combo box as moduleSpecifics. The caller reads it to know
-            // what to download.
+            // what to download, from the folder the listing found it in.
             moduleName = modSpec.Text;
+            moduleLocation = userList.Contains(moduleName) ? "/home/root/user" : "/home/root";
         }
 
         // Clean up any resources being used.
@@ -475,7 +479,6 @@ namespace Selriren.DRALEDOR.VisualControls
             // 
             // downloadButton
             // 
-            this.downloadButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.downloadButton.Location = new System.Drawing.Point(74, 162);
             this.downloadButton.Name = "downloadButton";
             this.downloadButton.Size = new System.Drawing.Size(79, 23);

@@ -9,8 +9,8 @@ namespace Selriren.DRALEDOR.VisualControls
 {
     /// <summary>
     /// Dialog that lists files on the controller in the background, then lets the user choose a
-    /// type and file. The caller reads moduleType, moduleSpecifics and moduleName after
-    /// DialogResult.OK.
+    /// type and file. The caller reads moduleType, moduleSpecifics, moduleName and moduleLocation
+    /// (the chosen file's folder) after DialogResult.OK.
     /// </summary>
     public class ModRemove : Form
     {
@@ -43,6 +43,7 @@ namespace Selriren.DRALEDOR.VisualControls
         private List<String> libList = new List<string>();
         private List<String> geoList = new List<string>();
         private List<string> generalList = new List<string>();
+        private List<string> userList = new List<string>();
         private BackgroundWorker backgroundWorker1;
         private System.ComponentModel.IContainer components = null;
 
@@ -244,8 +245,8 @@ namespace Selriren.DRALEDOR.VisualControls
             line = "";
             bool check = false;
             // Each pass handles the line read in the previous pass; the first pass sees "". Lines
-            // after one containing "/home/root/user/" are collected until a line containing
-            // "winscp>".
+            // after one containing "/home/root/user/" are collected, once each, until a line
+            // containing "winscp>".
             while ((line != null) && (!line.Equals("winscp>")))
             {
                 if (line.Contains("winscp>"))
@@ -253,7 +254,7 @@ namespace Selriren.DRALEDOR.VisualControls
                     check = false;
                 }
 
-                 if (line.Contains(".mod") && (objective == "directory"))
+                 if (line.Contains(".mod") && (objective == "directory") && !check)
                 {
                     addItemsToBox(line);
                 }
@@ -262,6 +263,7 @@ namespace Selriren.DRALEDOR.VisualControls
                 if (check)
                 {
                     addItemsToBox(line);
+                    userList.Add(line);
                 }
 
 
@@ -446,6 +448,7 @@ namespace Selriren.DRALEDOR.VisualControls
         private void modSpec_SelectedIndexChanged_1(object sender, EventArgs e)
         {
             moduleName = modSpec.Text;
+            moduleLocation = userList.Contains(moduleName) ? "/home/root/user" : "/home/root";
         }
 
         private void removeButton_Click(object sender, EventArgs e)

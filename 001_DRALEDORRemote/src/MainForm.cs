@@ -60,8 +60,8 @@ namespace DRALEDORRemote
             tools.DropDownItems.Add("Device Stats", null, delegate { OpenModemForm(); });
             tools.DropDownItems.Add("Show Movement", null, delegate { OpenShowMovesForm(); });
             tools.DropDownItems.Add("Automatic Configuration", null, delegate { OpenAutoConfig(); });
-            tools.DropDownItems.Add("Download Module...", null, delegate { new ModDownload(controllerAddress).ShowDialog(this); });
-            tools.DropDownItems.Add("Remove Module...", null, delegate { new ModRemove(controllerAddress).ShowDialog(this); });
+            tools.DropDownItems.Add("Download Module...", null, delegate { DownloadModule(); });
+            tools.DropDownItems.Add("Remove Module...", null, delegate { RemoveModule(); });
             ToolStripMenuItem windows = new ToolStripMenuItem("Windows");
             windows.DropDownItems.Add("Configuration", null, delegate { OpenConfiguration(); });
             windows.DropDownItems.Add("Satellites", null, delegate { OpenSatList(); });
@@ -85,6 +85,39 @@ namespace DRALEDORRemote
             remote.AutoConfigRespEvent += new AutoConfigRespEventHandler(remote_AutoConfigRespEvent);
             Load += new EventHandler(MainForm_Load);
             FormClosed += new FormClosedEventHandler(MainForm_FormClosed);
+        }
+
+        // The module dialogs only choose; the chosen file is fetched to a local file, or removed,
+        // here, in the folder the listing found it in.
+        private void DownloadModule()
+        {
+            ModDownload chooser = new ModDownload(controllerAddress);
+            SaveFileDialog save = new SaveFileDialog();
+            if (chooser.ShowDialog(this) != DialogResult.OK) return;
+            save.FileName = chooser.moduleName;
+            if (save.ShowDialog(this) == DialogResult.OK)
+                RunModuleJob(chooser.moduleLocation, string.Format("get \"{0}\" \"{1}\"", chooser.moduleName, save.FileName));
+        }
+
+        private void RemoveModule()
+        {
+            ModRemove chooser = new ModRemove(controllerAddress);
+            if (chooser.ShowDialog(this) == DialogResult.OK && chooser.moduleName != "")
+                RunModuleJob(chooser.moduleLocation, "call rm '" + chooser.moduleName.Replace("'", "'\\''") + "'");
+        }
+
+        // One WinSCP session as the other file jobs open theirs; what WinSCP answered is shown.
+        private void RunModuleJob(string folder, string command)
+        {
+            System.Diagnostics.Process winscp = new System.Diagnostics.Process();
+            WinSCP.startWinSCP(winscp);
+            winscp.StandardInput.WriteLine("cd " + folder);
+            winscp.StandardInput.WriteLine(command);
+            winscp.StandardInput.WriteLine("exit");
+            winscp.StandardInput.Close();
+            string answer = winscp.StandardOutput.ReadToEnd();
+            winscp.WaitForExit();
+            MessageBox.Show(this, answer);
         }
 
         private void MainForm_Load(object sender, EventArgs e)

@@ -161,6 +161,110 @@ namespace DRALEDORRemote.Tests
             });
         }
 
+        /// <summary>Answers the module dialogs as a user would: the chooser's type and file, once
+        /// listed, then its button; the save dialog with the given path; message boxes with OK.</summary>
+        static Timer Choose(string type, string module, string savePath)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (top is ModDownload || top is ModRemove)
+                {
+                    if (!Field<ComboBox>(top, "modType").Items.Contains(type)) return;
+                    Field<ComboBox>(top, "modType").SelectedItem = type;
+                    Field<ComboBox>(top, "modSpec").SelectedItem = module;
+                    Field<Button>(top, top is ModDownload ? "downloadButton" : "removeButton").PerformClick();
+                }
+                else if (top != null && top.GetType().Name == "DialogForm")
+                {
+                    top.Controls.OfType<ComboBox>().First(c => c.Text == module).Text = savePath;
+                    top.AcceptButton.PerformClick();
+                }
+                else if (top != null)
+                    top.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+            return timer;
+        }
+
+        static void ClickTool(MainForm main, string item)
+        {
+            ((ToolStripMenuItem)main.menu.Items[1]).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == item).PerformClick();
+        }
+
+        [Fact]
+        public void DownloadModuleMenuFetchesTheChosenFileFromTheUserFolder()
+        {
+            File.WriteAllText(Path.Combine(files, "home/root/user/gps.mod"), "gps module\n");
+            string local = Path.Combine(files, "downloaded.mod");
+            TestUi.Run(() =>
+            {
+                using (Choose("Module", "gps.mod", local))
+                using (MainForm main = new MainForm())
+                    ClickTool(main, "Download Module...");
+            });
+            Assert.Equal("gps module\n", File.ReadAllText(local));
+        }
+
+        [Fact]
+        public void RemoveModuleMenuRemovesTheChosenFileFromTheUserFolder()
+        {
+            File.WriteAllText(Path.Combine(files, "home/root/user/gps.mod"), "gps module\n");
+            TestUi.Run(() =>
+            {
+                using (Choose("Module", "gps.mod", null))
+                using (MainForm main = new MainForm())
+                    ClickTool(main, "Remove Module...");
+            });
+            Assert.False(File.Exists(Path.Combine(files, "home/root/user/gps.mod")));
+            Assert.True(File.Exists(Path.Combine(files, "home/root/beacon.mod")));
+        }
+
+        [Fact]
+        public void ModuleListsHoldEachUserFolderFileOnce()
+        {
+            File.WriteAllText(Path.Combine(files, "home/root/user/gps.mod"), "gps module\n");
+            TestUi.Run(() =>
+            {
+                ModDownload download = new ModDownload("127.0.0.1");
+                ModRemove remove = new ModRemove("127.0.0.1");
+                Func<Form, string, string[]> listed = (dialog, type) =>
+                {
+                    Field<ComboBox>(dialog, "modType").SelectedItem = type;
+                    return Field<ComboBox>(dialog, "modSpec").Items.Cast<string>().ToArray();
+                };
+                download.Show();
+                remove.Show();
+                Assert.True(TestUi.PumpUntil(() => Field<ComboBox>(download, "modType").Items.Count == 3
+                    && Field<ComboBox>(remove, "modType").Items.Count == 4));
+                Assert.Equal(new[] { "beacon.mod", "modem.mod", "gps.mod" }, listed(download, "Module"));
+                Assert.Equal(new[] { "ShowMovement.exe", "notes.txt" }, listed(download, "General"));
+                Assert.Equal(new[] { "magCalc" }, listed(download, "Process"));
+                Assert.Equal(new[] { "beacon.mod", "modem.mod", "gps.mod" }, listed(remove, "Module"));
+                Assert.Equal(new[] { "ShowMovement.exe", "magCalc", "notes.txt" }, listed(remove, "General"));
+                download.Close();
+                remove.Close();
+            });
+        }
+
+        [Fact]
+        public void ModDownloadWithNothingChosenDoesNotAnswerOK()
+        {
+            TestUi.Run(() =>
+            {
+                using (Answer(DialogResult.OK))
+                {
+                    ModDownload dialog = new ModDownload("127.0.0.1");
+                    dialog.Show();
+                    Assert.True(TestUi.PumpUntil(() => Field<ComboBox>(dialog, "modType").Items.Contains("Module")));
+                    Field<Button>(dialog, "downloadButton").PerformClick();
+                    Assert.Equal(DialogResult.None, dialog.DialogResult);
+                    dialog.Close();
+                }
+            });
+        }
+
         [Fact]
         public void PowerOffThenOnReachesTheSwitch()
         {

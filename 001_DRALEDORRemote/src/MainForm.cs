@@ -101,8 +101,9 @@ namespace DRALEDORRemote
 
         private void RemoveModule()
         {
+            // An "All ..." type hands over no file; its moduleName may be a file chosen before.
             ModRemove chooser = new ModRemove(controllerAddress);
-            if (chooser.ShowDialog(this) == DialogResult.OK && chooser.moduleName != "")
+            if (chooser.ShowDialog(this) == DialogResult.OK && !chooser.moduleType.Contains("All"))
                 RunModuleJob(chooser.moduleLocation, "call rm '" + chooser.moduleName.Replace("'", "'\\''") + "'");
         }
 

@@ -109,30 +109,27 @@ namespace Selriren.DRALEDOR.VisualControls
 
         private void UpdateAlarm(AlarmResp alarm)
         {
-            // A "Clear" state removes the first entry whose text before the dash matches the alarm
-            // name; other states append, so repeated reports can add duplicates.
+            // An alarm shows once, with its latest state: a "Clear" state removes its entry and
+            // any other state replaces it, or is appended when the alarm is new.
+            string entry = string.Format("{0} - {1}",
+                alarm.m_Name.toString(),
+                alarm.m_State.getValue());
+            // Search our alarm list for this alarm. Entries are stored as "name - value", and the
+            // name may hold a dash itself, so the whole "name - " prefix is compared.
+            int i = alarmList.FindIndex(delegate(string s) { return s.StartsWith(alarm.m_Name.toString() + " - "); });
             if (alarm.m_State.toString().Equals("Clear"))
             {
-                // Search our alarm list for this alarm and
-                // remove it if there.
-                for (int i = 0; i < alarmList.Count; i++)
-                {
-                   // Entries are stored as "name - value", so the part before the first dash is
-                   // the name.
-                   string[] str = alarmList[i].Split('-');
-                   if (str[0].Trim().Equals(alarm.m_Name.toString()))
-                   {
-                       alarmList.RemoveAt(i);
-                       break;
-                   }
-                }
+                if (i >= 0)
+                    alarmList.RemoveAt(i);
+            }
+            else if (i >= 0)
+            {
+                alarmList[i] = entry;
             }
             else
             {
                 // Add this astate to the list.
-                alarmList.Add(string.Format("{0} - {1}",
-                    alarm.m_Name.toString(),
-                    alarm.m_State.getValue()));
+                alarmList.Add(entry);
             }
         }
 

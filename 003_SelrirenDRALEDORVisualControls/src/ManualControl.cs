@@ -898,14 +898,14 @@ namespace Selriren.DRALEDOR.VisualControls
               }
 
 
-              if ((m.Msg == WM_KEYDOWN) && ((int)(System.IntPtr)m.WParam == 189) || (m.Msg == WM_KEYDOWN) && ((int)(System.IntPtr)m.WParam == 33)) //- key or page up key
+              if ((m.Msg == WM_KEYDOWN) && ((int)(System.IntPtr)m.WParam == 187) || (m.Msg == WM_KEYDOWN) && ((int)(System.IntPtr)m.WParam == 34)) //+ key or page down key
               {
                   remoteConnection.SendUpdateCmdParm("jog", "axis", "pol");
                   remoteConnection.SendUpdateCmdParm("jog", "size", stepSize.Text);
                   remoteConnection.SendUpdateCmdParm("mc", "jog", "");
               }
 
-              if ((m.Msg == WM_KEYDOWN) && ((int)(System.IntPtr)m.WParam == 187) || (m.Msg == WM_KEYDOWN) && ((int)(System.IntPtr)m.WParam == 34)) //+ key or page down key
+              if ((m.Msg == WM_KEYDOWN) && ((int)(System.IntPtr)m.WParam == 189) || (m.Msg == WM_KEYDOWN) && ((int)(System.IntPtr)m.WParam == 33)) //- key or page up key
               {
                   String jogSize = "-";
                   jogSize += stepSize.Text;

@@ -1648,7 +1648,6 @@ namespace Selriren.DRALEDOR.VisualControls
 					{
 						for (int c = 0; c < colCnt; c++)
 						{
-							MessageBox.Show(dataGridView[c, r].Value.ToString());
 							outString = outString + dataGridView[c, r].Value.ToString() + "\t";
 						}
 						outString += "\n";

@@ -780,7 +780,13 @@ namespace Selriren.DRALEDOR.VisualControls
                 // values just computed.
                 if ((curCommand.Value == "stop") && (currentStatus != 0))
                 {
+                    // The controller may report "stop" on every poll, and a compile error box
+                    // in the update lets those reports in; currentStatus is held at 0 meanwhile,
+                    // so they do not update the configs and show the box again.
+                    int status = currentStatus;
+                    currentStatus = 0;
                     updateControllerConfigs();
+                    currentStatus = status;
                     makeDec();
 
                 }

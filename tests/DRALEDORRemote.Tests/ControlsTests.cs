@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -74,7 +75,7 @@ namespace DRALEDORRemote.Tests
         }
 
         [Fact]
-        public void AlarmScrollerShowsActiveAlarmUntilCleared()
+        public void AlarmScrollerShowsEachAlarmOnceWithItsLatestStateUntilCleared()
         {
             TestUi.Run(() =>
             {
@@ -86,13 +87,49 @@ namespace DRALEDORRemote.Tests
                     scroller.RemoteConnection = session.Remote;
                     session.Connect();
                     Assert.True(TestUi.PumpUntil(() => scroller.Text == "LNB Current - Active"));
-                    XmlReader reader = new XmlTextReader(new StringReader("<alarm.resp MSGID=\"0\" name=\"LNB Current\" state=\"Clear\" />"));
-                    reader.MoveToContent();
-                    AlarmResp clear = new AlarmResp();
-                    clear.Parse(reader);
-                    typeof(DRALEDORRemProtConnection2).GetMethod("OnAlarmResp", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(session.Remote, new object[] { clear });
+                    Action<string, string> report = (name, state) =>
+                    {
+                        XmlReader reader = new XmlTextReader(new StringReader("<alarm.resp MSGID=\"0\" name=\"" + name + "\" state=\"" + state + "\" />"));
+                        reader.MoveToContent();
+                        AlarmResp alarm = new AlarmResp();
+                        alarm.Parse(reader);
+                        typeof(DRALEDORRemProtConnection2).GetMethod("OnAlarmResp", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(session.Remote, new object[] { alarm });
+                    };
+                    report("Az-Motor Fault", "Active");
+                    report("LNB Current", "Warning");
+                    Assert.Equal(new[] { "Az-Motor Fault - Active", "LNB Current - Warning" },
+                        TestUi.Field<List<string>>(scroller, "alarmList").OrderBy(entry => entry));
+                    report("Az-Motor Fault", "Clear");
+                    report("LNB Current", "Clear");
                     Assert.True(TestUi.PumpUntil(() => scroller.Text == ""));
+                }
+            });
+        }
+
+        [Fact]
+        public void StepModeMinusKeyStepsPolNegativeAndPlusKeyPositive()
+        {
+            TestUi.Run(() =>
+            {
+                using (ControllerSession session = new ControllerSession())
+                using (CommandBox box = new CommandBox())
+                using (ManualControl manual = new ManualControl())
+                using (Form form = Host(box))
+                {
+                    form.Controls.Add(manual);
+                    box.SetManualControl(manual);
+                    box.RemoteConnection = session.Remote;
+                    manual.RemoteConnection = session.Remote;
+                    session.Connect();
+                    TestUi.Call(box.Controls.OfType<LedControl>().First(led => led.CommandString == "mc"), "OnClick", EventArgs.Empty);
+                    Assert.True(TestUi.PumpUntil(() => manual.ControlEnabled));
+                    TestUi.Field<CheckBox>(manual, "jogMode").Checked = true;
+                    // WM_KEYDOWN of the '-' key (VK_OEM_MINUS), then of the '+' key (VK_OEM_PLUS).
+                    TestUi.Call(manual, "ProcessKeyPreview", Message.Create(manual.Handle, 0x100, (IntPtr)189, IntPtr.Zero));
+                    Assert.True(TestUi.PumpUntil(() => session.Server.Variable("pol") == "-0.10"), session.Server.Variable("pol"));
+                    TestUi.Call(manual, "ProcessKeyPreview", Message.Create(manual.Handle, 0x100, (IntPtr)187, IntPtr.Zero));
+                    Assert.True(TestUi.PumpUntil(() => session.Server.Variable("pol") == "0.00"), session.Server.Variable("pol"));
                 }
             });
         }

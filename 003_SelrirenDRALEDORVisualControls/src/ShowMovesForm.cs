@@ -780,7 +780,13 @@ namespace Selriren.DRALEDOR.VisualControls
                 // values just computed.
                 if ((curCommand.Value == "stop") && (currentStatus != 0))
                 {
+                    // The controller may report "stop" on every poll, and a compile error box
+                    // in the update lets those reports in; currentStatus is held at 0 meanwhile,
+                    // so they do not update the configs and show the box again.
+                    int status = currentStatus;
+                    currentStatus = 0;
                     updateControllerConfigs();
+                    currentStatus = status;
                     makeDec();
 
                 }
@@ -1648,7 +1654,6 @@ namespace Selriren.DRALEDOR.VisualControls
 					{
 						for (int c = 0; c < colCnt; c++)
 						{
-							MessageBox.Show(dataGridView[c, r].Value.ToString());
 							outString = outString + dataGridView[c, r].Value.ToString() + "\t";
 						}
 						outString += "\n";

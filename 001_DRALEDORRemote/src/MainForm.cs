@@ -83,6 +83,8 @@ namespace DRALEDORRemote
             remote.ConfigSetRespEvent += new ConfigSetRespEventHandler(remote_ConfigSetRespEvent);
             remote.SigConfigSetRespEvent += new SigConfigSetRespEventHandler(remote_SigConfigSetRespEvent);
             remote.AutoConfigRespEvent += new AutoConfigRespEventHandler(remote_AutoConfigRespEvent);
+            // The new session is not logged in.
+            remote.ConnectStatusEvent += delegate(object s, ConnectStatusEventArgs c) { if (!c.ConnectStatus.Equals("Connected")) loginLevel = 0; };
             Load += new EventHandler(MainForm_Load);
             FormClosed += new FormClosedEventHandler(MainForm_FormClosed);
         }
@@ -94,6 +96,12 @@ namespace DRALEDORRemote
             commandBox.RemoteConnection = remote;
             manualControl.RemoteConnection = remote;
             alarmScroller.RemoteConnection = remote;
+            autoConfig = new AutoConfig();
+            autoConfig.DRALEDORRemoteConnection = remote;
+            autoConfig.FormClosingEvent += delegate { };
+            // Compass Calibration and System Log read these once, when first shown: poll them from the start.
+            remote.dataSource.BindVariable("navCompassSource");
+            remote.dataSource.BindVariable("SystemLogLevel");
             remote.Start(controllerAddress);
         }
 
@@ -120,6 +128,8 @@ namespace DRALEDORRemote
         private void remote_LoginResponseEvent(object sender, LoginResponseEventArgs e)
         {
             loginLevel = (e.LoginResponse.m_Message.getValue() == "") ? e.LoginResponse.m_Level.Value : 0;
+            if (e.LoginResponse.m_Message.getValue() != "")
+                BeginInvoke(new MethodInvoker(delegate { MessageBox.Show(this, e.LoginResponse.m_Message.getValue(), "Login"); }));
             if (showMovesForm != null)
                 showMovesForm.CurrentUserLevel = loginLevel;
         }
@@ -139,7 +149,7 @@ namespace DRALEDORRemote
 
         private void remote_AutoConfigRespEvent(object sender, AutoConfigRespEventArgs e)
         {
-            if (autoConfig != null) autoConfig.AutoConfigResponse = e;
+            if (IsOpen(autoConfig)) autoConfig.AutoConfigResponse = e;
             if (IsOpen(configuration)) configuration.autoConfigRespEvent(e);
         }
 
@@ -176,6 +186,7 @@ namespace DRALEDORRemote
                 modemForm.RemoteConnection = remote;
                 modemForm.AAQIPAddress = controllerAddress;
                 modemForm.FormClosingEvent += delegate { };
+                remote.BuildVariableRequests();
             }
             ShowWindow(modemForm);
         }
@@ -189,18 +200,13 @@ namespace DRALEDORRemote
                 showMovesForm.AAQIPAddress = controllerAddress;
                 showMovesForm.RemoteConnection = remote;
                 showMovesForm.FormClosingEvent += delegate { };
+                remote.BuildVariableRequests();
             }
             ShowWindow(showMovesForm);
         }
 
         public void OpenAutoConfig()
         {
-            if (autoConfig == null)
-            {
-                autoConfig = new AutoConfig();
-                autoConfig.DRALEDORRemoteConnection = remote;
-                autoConfig.FormClosingEvent += delegate { };
-            }
             ShowWindow(autoConfig);
         }
 
@@ -225,6 +231,7 @@ namespace DRALEDORRemote
             {
                 satList = new SatList();
                 satList.userLevel = loginLevel;
+                satList.hasTLE = remote.ControllerConfig.Find("SatTLELine1") != null;
                 IntPtr handle = satList.Handle;
                 satList.SetRemoteConnection(remote);
             }

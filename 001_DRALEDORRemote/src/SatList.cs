@@ -416,7 +416,7 @@ namespace DRALEDORRemote
                             Double.TryParse(line.Substring(17, 8), out raan);
                             Double.TryParse(line.Substring(34, 8), out argPerigee);
                             Double.TryParse(line.Substring(43, 8), out rightAscension);
-                            Double.TryParse(line.Substring(9, 6), out inclination);
+                            Double.TryParse(line.Substring(8, 8), out inclination);
                             satRow = satList.createItems(true);
                             satRow.m_Use.Value = 0;
                             satRow.m_User.Value = 0;
@@ -545,7 +545,7 @@ namespace DRALEDORRemote
                                 satRow.m_User.Value = 0;
                                 satRow.m_Tleline1.setValue(tleDatabase[j][1].ToString());
                                 satRow.m_Tleline2.setValue(tleDatabase[j][2].ToString());
-                                Double.TryParse(tleDatabase[j][2].Substring(9, 6), out inclination);
+                                Double.TryParse(tleDatabase[j][2].Substring(8, 8), out inclination);
                                 satRow.m_Inclination.setValue(inclination.ToString("##0.00"));
                                 satRow.m_Name.setValue(satListData[i].Name);
                                 satRow.m_Id.setValue(satListData[i].ID);
@@ -627,7 +627,7 @@ namespace DRALEDORRemote
                             satRow.m_Name.setValue(tleDatabase[i][0].ToString().Trim());
                             satRow.m_Tleline1.setValue(tleDatabase[i][1].ToString());
                             satRow.m_Tleline2.setValue(tleDatabase[i][2].ToString());
-                            Double.TryParse(tleDatabase[i][2].Substring(9, 6), out inclination);
+                            Double.TryParse(tleDatabase[i][2].Substring(8, 8), out inclination);
                             satRow.m_Inclination.setValue(inclination.ToString("##0.00"));
                             satRow.m_Id.setValue(tleDatabase[i][2].Substring(2, 5));
                             satRow.m_Pol.setValue("Horizontal");

@@ -26,7 +26,8 @@ namespace DRALEDORRemote
             Location = new SatelliteLocation(entry.m_Position.getValue());
             Pol = entry.m_Pol.getValue();
             Inclination = entry.m_Inclination.getValue();
-            ID = entry.m_Id.getValue();
+            // The catalogue number as the TLE lines write it, five digits with leading zeros.
+            ID = entry.m_Id.Value.ToString("D5");
             TLE1 = entry.m_Tleline1.getValue();
             TLE2 = entry.m_Tleline2.getValue();
             UserCreated = entry.m_User.Value == 1;

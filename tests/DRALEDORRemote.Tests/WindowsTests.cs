@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Selriren.DRALEDOR.DRALEDORRemProtCli;
@@ -20,7 +21,7 @@ namespace DRALEDORRemote.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                 {
-                    Button b = Buttons(f).FirstOrDefault(x => x.Text == left.Peek());
+                    Button b = All<Button>(f).FirstOrDefault(x => x.Text == left.Peek());
                     if (b == null) continue;
                     left.Dequeue();
                     if (fill != null) fill(f);
@@ -32,9 +33,9 @@ namespace DRALEDORRemote.Tests
             timer.Start();
         }
 
-        static IEnumerable<Button> Buttons(Control c)
+        static IEnumerable<T> All<T>(Control c) where T : Control
         {
-            return c.Controls.Cast<Control>().SelectMany(k => (k is Button ? new[] { (Button)k } : new Button[0]).Concat(Buttons(k)));
+            return c.Controls.Cast<Control>().SelectMany(k => (k is T ? new[] { (T)k } : new T[0]).Concat(All<T>(k)));
         }
 
         [Fact]
@@ -60,6 +61,52 @@ namespace DRALEDORRemote.Tests
                     Call(form, "addButton_Click", null, EventArgs.Empty);
                     Assert.True(TestUi.PumpUntil(() => rows().StartsWith("Test Sat 30.50 W,Hotbird 13C")), rows());
                     form.Hide();
+                }
+            });
+        }
+
+        [Fact]
+        public void SatListTLEImportKeepsInclinationAndCatalogueNumber()
+        {
+            // Kept after the run: Mono's file dialogs reopen in the last folder used.
+            string file = Path.Combine(Path.GetDirectoryName(ControllerSession.DataFile), "tle-import.txt");
+            File.WriteAllLines(file, new[] {
+                "TEST POLAR",
+                "1 41001U 15077A   24001.50000000  .00000100  00000-0  50000-4 0  9990",
+                "2 41001 101.5000 200.0000 0001000  90.0000 270.0000 14.19500000123450",
+                "TEST OLD",
+                "1 00901U 64063C   24001.50000000  .00000300  00000-0  30000-3 0  9990",
+                "2 00901  32.8000 100.0000 0010000  45.0000 315.0000 14.00000000123450" });
+            TestUi.Run(() =>
+            {
+                using (ControllerSession s = new ControllerSession())
+                using (MainForm main = new MainForm())
+                {
+                    main.Show();
+                    Assert.True(TestUi.PumpUntil(() => main.remote.ControllerConfig.Count > 0));
+                    main.remote.SendLogin("admin", "admin");
+                    Assert.True(TestUi.PumpUntil(() => main.loginLevel == 9));
+                    main.OpenSatList();
+                    DataGridView grid = (DataGridView)Field(main.satList, "satListDataGrid");
+                    Func<string[]> rows = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[4].Value + " " + r.Cells[5].Value).ToArray();
+                    Assert.True(TestUi.PumpUntil(() => rows().Length == 4));
+                    // Counts the list replies once the window has shown them.
+                    int replies = 0;
+                    main.remote.SatListRespEvent += delegate { replies++; };
+
+                    // Append adds both, Append again matches both, Overwrite keeps only the file's.
+                    foreach (Tuple<string, int> import in new[] { Tuple.Create("Append to List", 6), Tuple.Create("Append to List", 6), Tuple.Create("Overwrite List", 2) })
+                    {
+                        Answer(f => { foreach (ComboBox name in All<ComboBox>(f).Where(c => c.DropDownStyle == ComboBoxStyle.DropDown)) name.Text = file; }, "Open", import.Item1);
+                        ((Button)Field(main.satList, "importTLEButton")).PerformClick();
+                        // The import's list reply can only be shown once this thread pumps again.
+                        int before = replies;
+                        Assert.True(TestUi.PumpUntil(() => replies > before), import.Item1);
+                        Assert.Equal(import.Item2, rows().Length);
+                        Assert.Contains("TEST POLAR 101.50 41001", rows());
+                        Assert.Contains("TEST OLD 32.80 00901", rows());
+                    }
+                    main.Close();
                 }
             });
         }

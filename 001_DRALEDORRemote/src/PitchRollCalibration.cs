@@ -784,6 +784,9 @@ namespace DRALEDORRemote
 
             // e-stop
             this.remoteConnection.SendCmdReq("stop", null);           
+
+            // restore the azimuth speed
+            this.resetAzSpeed();
         }
     }
 }

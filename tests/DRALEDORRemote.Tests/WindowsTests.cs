@@ -203,6 +203,15 @@ namespace DRALEDORRemote.Tests
                     Assert.True(TestUi.PumpUntil(() => s.Server.Config("RollIncOffset") == "0.300", 60000));
                     Assert.Equal("-0.500", s.Server.Config("PitchIncOffset"));
                     Assert.True(((List<double>)Field(form, "azimuthData")).Distinct().Count() > 3);
+                    Assert.Equal("1", s.Server.Config("ManualControlAzSpeed"));
+
+                    // STOP during a second sweep puts the manual az speed back as well.
+                    Answer(null, "Yes");
+                    Call(form, "startButton_Click", null, EventArgs.Empty);
+                    Assert.True(TestUi.PumpUntil(() => ((Timer)Field(form, "dataCollector")).Enabled, 60000));
+                    Assert.Equal("2", s.Server.Config("ManualControlAzSpeed"));
+                    Call(form, "stopButton_Click", null, EventArgs.Empty);
+                    Assert.True(TestUi.PumpUntil(() => s.Server.Config("ManualControlAzSpeed") == "1"), s.Server.Config("ManualControlAzSpeed"));
                     form.Hide();
                 }
             });

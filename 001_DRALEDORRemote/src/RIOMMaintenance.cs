@@ -43,8 +43,9 @@ namespace DRALEDORRemote
 
         void remoteConnection_ConnectStatusEvent(object sender, Selriren.DRALEDOR.DRALEDORRemProtCli.ConnectStatusEventArgs e)
         {
-            // Only the exact status "Connected" triggers a reload. Other statuses are ignored.
-            if (e.ConnectStatus.Equals("Connected"))
+            // Only the exact status "Connected" triggers a reload, and only while the window is
+            // shown. Other statuses are ignored.
+            if (this.Visible && e.ConnectStatus.Equals("Connected"))
             {
                 MessageBox.Show(this, "New Connection Established, Updating Payloads");
                 // The status event may be raised off the UI thread, so controls are updated

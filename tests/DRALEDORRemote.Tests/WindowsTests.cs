@@ -218,6 +218,29 @@ namespace DRALEDORRemote.Tests
         }
 
         [Fact]
+        public void RiomClosedThenReconnectKeepsTheProgramRunning()
+        {
+            TestUi.Run(() =>
+            {
+                using (ControllerSession s = new ControllerSession())
+                using (MainForm main = new MainForm())
+                {
+                    main.Show();
+                    Assert.True(TestUi.PumpUntil(() => main.remote.ControllerConfig.Count > 0));
+                    main.OpenRIOMMaintenance();
+                    main.riomMaintenance.Close();
+                    // Subscribed after the closed window, so it hears "Connected" after that window's handler.
+                    bool reconnected = false;
+                    main.remote.ConnectStatusEvent += (o, e) => reconnected |= e.ConnectStatus == "Connected";
+                    s.Server.Stop();
+                    s.Server.Start("127.0.0.1", 5011);
+                    Assert.True(TestUi.PumpUntil(() => reconnected, 30000));
+                    main.Close();
+                }
+            });
+        }
+
+        [Fact]
         public void SlideGoesToPosition()
         {
             TestUi.Run(() =>

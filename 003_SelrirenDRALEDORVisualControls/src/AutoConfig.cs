@@ -822,10 +822,9 @@ namespace Selriren.DRALEDOR.VisualControls
             {
                 if (autoConfigObjectList[i].Values != null && autoConfigObjectList[i].Values.Length > 0)
                 {
-                    // After the column is added the grid already has one row, its new-row
-                    // placeholder, so rows are only added from the second entry on.
-                    if (confCount != 0)
-                        dataGridView2.Rows.Add();
+                    // Each entry gets a row of its own: a value set in the new-row placeholder is
+                    // not kept (Mono drops it).
+                    dataGridView2.Rows.Add();
                     confContainer.Add(autoConfigObjectList[i].Name);
                     if (autoConfigObjectList[i].ConfVal)
                     {

@@ -64,6 +64,11 @@ namespace Selriren.DRALEDOR.VisualControls
         /// Set by every start button; while false, stop reports do not advance the sequence.
         /// </summary>
         private bool continueShowMoves=false;
+        /// <summary>
+        /// Cleared by each goto sent; set once curCommand reports anything but "stop", so a stop
+        /// polled before the controller took the goto does not count as its end.
+        /// </summary>
+        private bool moveSeen=false;
         private int loginLevel=0;
 
         private ArrayList _mathMembers = new ArrayList();
@@ -774,11 +779,13 @@ namespace Selriren.DRALEDOR.VisualControls
             {
 
                 Console.WriteLine("curCommand is = " + curCommand.Value + " | currentStatus is = " + currentStatus);
-                // Only a "stop" report moves the sequence on, and only while a run is active and
-                // currentStatus is not 0. The configs are updated first, so new speeds and ramps
+                // Only a "stop" report after the move was seen running moves the sequence on, and
+                // only while a run is active and currentStatus is not 0. The configs are updated first, so new speeds and ramps
                 // apply to the next move. The logged speed and ramp columns therefore hold the
                 // values just computed.
-                if ((curCommand.Value == "stop") && (currentStatus != 0))
+                if (curCommand.Value != "stop")
+                    moveSeen = true;
+                if ((curCommand.Value == "stop") && (currentStatus != 0) && moveSeen)
                 {
                     // The controller may report "stop" on every poll, and a compile error box
                     // in the update lets those reports in; currentStatus is held at 0 meanwhile,
@@ -1267,6 +1274,7 @@ namespace Selriren.DRALEDOR.VisualControls
 
             Console.WriteLine("ShowMoves az:"+azPos+" el:"+elPos+" pol:"+polPos);
 
+            moveSeen = false;
             ((DRALEDORRemProtConnection2)remoteConnection).SendUpdateCmdParm("goto", "az", goToAzPos);
             ((DRALEDORRemProtConnection2)remoteConnection).SendUpdateCmdParm("goto", "el", goToEllPos);
             ((DRALEDORRemProtConnection2)remoteConnection).SendUpdateCmdParm("goto", "pol", goToPolPos);

@@ -24,18 +24,6 @@ namespace DRALEDORRemote.Tests
         }
 
         [Fact]
-        public void EveryFormConstructs()
-        {
-            TestUi.Run(() =>
-            {
-                // ModDownload and ModRemove list the controller's files as they are built (FileJobsTests).
-                Form[] forms = { new AutoConfig(), new ModemForm(), new MoveTo(), new ShowMovesForm(), new SystemLog() };
-                foreach (Form f in forms)
-                    f.Dispose();
-            });
-        }
-
-        [Fact]
         public void ClickedLedSendsCommandAndAnswerLightsStop()
         {
             TestUi.Run(() =>

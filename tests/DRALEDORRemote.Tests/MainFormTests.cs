@@ -1,6 +1,8 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Selriren.DRALEDOR.DRALEDORRemProtCli;
 using Selriren.DRALEDOR.VisualControls;
 using WindowActnr;
 using Xunit;
@@ -39,6 +41,30 @@ namespace DRALEDORRemote.Tests
                 row => row.Text == "Azimuth: " + session.Server.Variable("pedaz")), 30000);
         }
 
+        static LedControl Led(MainForm main, string command)
+        {
+            return main.commandBox.Controls.OfType<LedControl>().First(led => led.CommandString == command);
+        }
+
+        /// <summary>Waits until the Status pane shows the row.</summary>
+        static bool Shows(MainForm main, string row)
+        {
+            return TestUi.PumpUntil(() => main.statusBox.Controls.OfType<StatusVariable>().Any(r => r.Text == row));
+        }
+
+        /// <summary>Answers each modal window of the named type with the action, as the user would.</summary>
+        static Timer Answer(string type, Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == type && f.Visible).ToArray())
+                    answer(f);
+            };
+            timer.Start();
+            return timer;
+        }
+
         [Fact]
         public void MainWindowConnectsShowsStatusAndSendsClickedCommand()
         {
@@ -50,9 +76,54 @@ namespace DRALEDORRemote.Tests
                     main.Show();
                     Assert.True(TestUi.PumpUntil(() => main.statusBox.Controls.OfType<StatusVariable>().Any(
                         row => row.Text == "Azimuth: " + session.Server.Variable("pedaz"))));
-                    LedControl manual = main.commandBox.Controls.OfType<LedControl>().First(led => led.CommandString == "mc");
-                    TestUi.Call(manual, "OnClick", EventArgs.Empty);
+                    TestUi.Call(Led(main, "mc"), "OnClick", EventArgs.Empty);
                     Assert.True(TestUi.PumpUntil(() => session.Server.Variable("curCommand") == "mc"));
+                    main.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void ManualStepJogOfAzRightMovesAzimuthByTheStep()
+        {
+            TestUi.Run(() =>
+            {
+                using (ControllerSession session = new ControllerSession())
+                using (MainForm main = new MainForm())
+                {
+                    main.Show();
+                    Assert.True(Shows(main, "Azimuth: 180.00"));
+                    TestUi.Call(Led(main, "mc"), "OnClick", EventArgs.Empty);
+                    Assert.True(TestUi.PumpUntil(() => main.manualControl.ControlEnabled));
+                    TestUi.Field<CheckBox>(main.manualControl, "jogMode").Checked = true;
+                    TestUi.Field<Control>(main.manualControl, "stepSize").Text = "2.50";
+                    TestUi.Call(TestUi.Field<PictureBox>(main.manualControl, "cwButton"), "OnClick", EventArgs.Empty);
+                    Assert.True(Shows(main, "Azimuth: 182.50"));
+                    main.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void MoveToTargetReachesControllerAndStatusEndsThere()
+        {
+            TestUi.Run(() =>
+            {
+                using (ControllerSession session = new ControllerSession())
+                using (MainForm main = new MainForm())
+                {
+                    main.Show();
+                    Assert.True(Shows(main, "Azimuth: 180.00"));
+                    // The dialog is modal: a timer fills it and presses OK.
+                    using (Answer("MoveTo", f =>
+                    {
+                        MoveTo target = (MoveTo)f;
+                        target.azimuth.Text = "200";
+                        target.elevation.Text = "45";
+                        target.AcceptButton.PerformClick();
+                    }))
+                        TestUi.Call(Led(main, "goto"), "OnClick", EventArgs.Empty);
+                    Assert.True(Shows(main, "Azimuth: 200.00") && Shows(main, "Elevation: 45.00"));
                     main.Close();
                 }
             });
@@ -114,6 +185,73 @@ namespace DRALEDORRemote.Tests
                     Func<object, string, object> get = (t, name) => t.GetType().GetProperty(name).GetValue(t);
                     Assert.True(TestUi.PumpUntil(() => session.Server.Received.Count(r => r == "auto.config.req") > asked
                         && targets.Cast<object>().Any(t => "Feed".Equals(get(t, "Name")) && new[] { "Ku-LP", "C-LP", "Ka-LP" }.SequenceEqual((string[])get(t, "Values") ?? new string[0]))));
+                    main.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void SystemLogLevelChosenIsSentAndControllerLinesAppear()
+        {
+            TestUi.Run(() =>
+            {
+                using (ControllerSession session = new ControllerSession())
+                using (MainForm main = new MainForm())
+                {
+                    main.Show();
+                    Assert.True(Polling(main, session));
+                    Item(main, "Tools", "System Log").PerformClick();
+                    ComboBox level = TestUi.Field<ComboBox>(main.systemLog, "logLevel");
+                    level.SelectedItem = "info";
+                    TestUi.Call(level, "OnSelectionChangeCommitted", EventArgs.Empty);
+                    // The controller logs only once a level is set, each line tagged with it.
+                    ListBox messages = TestUi.Field<ListBox>(main.systemLog, "messages");
+                    Assert.True(TestUi.PumpUntil(() => messages.Items.Cast<string>().Any(line => line.StartsWith("[info]"))));
+                    main.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void ShowMovementCyclesBetweenTwoAzimuthsAndSavesTheRecord()
+        {
+            // Kept beside the tests: Mono's file dialogs reopen in the last folder used.
+            string file = Path.Combine(Path.GetDirectoryName(ControllerSession.DataFile), "showMoves.txt");
+            File.Delete(file);
+            TestUi.Run(() =>
+            {
+                using (ControllerSession session = new ControllerSession())
+                using (MainForm main = new MainForm())
+                {
+                    main.Show();
+                    Assert.True(Polling(main, session));
+                    // Saving the record takes level 7; the moves need a homed unit.
+                    Login(main, "admin", "admin");
+                    Assert.True(TestUi.PumpUntil(() => main.loginLevel == 9));
+                    TestUi.Call(Led(main, "home"), "OnClick", EventArgs.Empty);
+                    Item(main, "Tools", "Show Movement").PerformClick();
+                    ShowMovesForm form = main.showMovesForm;
+                    Assert.True(TestUi.PumpUntil(() => TestUi.Field<ControllerVariable>(form, "hasHomed").Value == "1"));
+                    TestUi.Field<TextBox>(form, "azMove1").Text = "100.00";
+                    TestUi.Field<TextBox>(form, "azMove2").Text = "120.00";
+                    TestUi.Field<TextBox>(form, "cyclesTextBox").Text = "2";
+                    string told = null;
+                    using (Answer("MessageBoxForm", box => { told = TestUi.Field<string>(box, "msgbox_text"); box.DialogResult = DialogResult.OK; }))
+                    {
+                        TestUi.Field<Button>(form, "button1").PerformClick();
+                        Assert.True(TestUi.PumpUntil(() => told != null, 30000));
+                    }
+                    Assert.Equal("Performed 2 movement cycles", told);
+                    string[][] rows = TestUi.Field<DataGridView>(form, "dataGridView").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()).ToArray()).ToArray();
+                    Assert.Equal(new[] { "(100.00,30.00,0.00)", "(120.00,30.00,0.00)", "(100.00,30.00,0.00)", "(120.00,30.00,0.00)" }, rows.Select(r => r[3]));
+                    using (Answer("DialogForm", dialog =>
+                    {
+                        dialog.Controls.OfType<ComboBox>().First(c => c.Text.StartsWith("showMoves-")).Text = file;
+                        dialog.AcceptButton.PerformClick();
+                    }))
+                        TestUi.Call(TestUi.Field<PictureBox>(form, "pictureBox1"), "OnClick", EventArgs.Empty);
+                    Assert.Equal(rows.Select(r => string.Join("\t", r) + "\t"), File.ReadAllLines(file).Skip(2));
                     main.Close();
                 }
             });

@@ -780,8 +780,8 @@ namespace Selriren.DRALEDOR.VisualControls
 
                 Console.WriteLine("curCommand is = " + curCommand.Value + " | currentStatus is = " + currentStatus);
                 // Only a "stop" report after the move was seen running moves the sequence on, and
-                // only while a run is active and currentStatus is not 0. The configs are updated first, so new speeds and ramps
-                // apply to the next move. The logged speed and ramp columns therefore hold the
+                // only while a run is active and currentStatus is not 0. The configs are updated
+                // first, so new speeds and ramps apply to the next move. The logged speed and ramp columns therefore hold the
                 // values just computed.
                 if (curCommand.Value != "stop")
                     moveSeen = true;

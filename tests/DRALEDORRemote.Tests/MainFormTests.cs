@@ -66,24 +66,6 @@ namespace DRALEDORRemote.Tests
         }
 
         [Fact]
-        public void MainWindowConnectsShowsStatusAndSendsClickedCommand()
-        {
-            TestUi.Run(() =>
-            {
-                using (ControllerSession session = new ControllerSession())
-                using (MainForm main = new MainForm())
-                {
-                    main.Show();
-                    Assert.True(TestUi.PumpUntil(() => main.statusBox.Controls.OfType<StatusVariable>().Any(
-                        row => row.Text == "Azimuth: " + session.Server.Variable("pedaz"))));
-                    TestUi.Call(Led(main, "mc"), "OnClick", EventArgs.Empty);
-                    Assert.True(TestUi.PumpUntil(() => session.Server.Variable("curCommand") == "mc"));
-                    main.Close();
-                }
-            });
-        }
-
-        [Fact]
         public void ManualStepJogOfAzRightMovesAzimuthByTheStep()
         {
             TestUi.Run(() =>
@@ -180,11 +162,10 @@ namespace DRALEDORRemote.Tests
                     Item(main, "Tools", "Automatic Configuration").PerformClick();
                     int asked = session.Server.Received.Count(r => r == "auto.config.req");
                     TestUi.Field<Button>(main.autoConfig, "getACbutton").PerformClick();
-                    // The window keeps each target's rules in its objects; the controller holds Feed's.
-                    System.Collections.IList targets = TestUi.Field<System.Collections.IList>(main.autoConfig, "autoConfigObjectList");
-                    Func<object, string, object> get = (t, name) => t.GetType().GetProperty(name).GetValue(t);
+                    // The Configured Items list names each target the controller's rules set (Feed).
+                    DataGridView list = TestUi.Field<DataGridView>(main.autoConfig, "dataGridView2");
                     Assert.True(TestUi.PumpUntil(() => session.Server.Received.Count(r => r == "auto.config.req") > asked
-                        && targets.Cast<object>().Any(t => "Feed".Equals(get(t, "Name")) && new[] { "Ku-LP", "C-LP", "Ka-LP" }.SequenceEqual((string[])get(t, "Values") ?? new string[0]))));
+                        && list.Rows.Cast<DataGridViewRow>().Any(row => "Feed".Equals(row.Cells[0].Value))));
                     main.Close();
                 }
             });

@@ -95,12 +95,13 @@ namespace DRALEDORRemote.Tests
                     main.remote.SatListRespEvent += delegate { replies++; };
 
                     // Append adds both, Append again matches both, Overwrite keeps only the file's.
+                    // The controller's profiles hold TLE lines, so each import offers to update them.
                     foreach (Tuple<string, int> import in new[] { Tuple.Create("Append to List", 6), Tuple.Create("Append to List", 6), Tuple.Create("Overwrite List", 2) })
                     {
-                        Answer(f => { foreach (ComboBox name in All<ComboBox>(f).Where(c => c.DropDownStyle == ComboBoxStyle.DropDown)) name.Text = file; }, "Open", import.Item1);
-                        ((Button)Field(main.satList, "importTLEButton")).PerformClick();
-                        // The import's list reply can only be shown once this thread pumps again.
+                        Answer(f => { foreach (ComboBox name in All<ComboBox>(f).Where(c => c.DropDownStyle == ComboBoxStyle.DropDown)) name.Text = file; }, "Open", import.Item1, "No");
+                        // The import's list reply may come while the TLE question is open.
                         int before = replies;
+                        ((Button)Field(main.satList, "importTLEButton")).PerformClick();
                         Assert.True(TestUi.PumpUntil(() => replies > before), import.Item1);
                         Assert.Equal(import.Item2, rows().Length);
                         Assert.Contains("TEST POLAR 101.50 41001", rows());

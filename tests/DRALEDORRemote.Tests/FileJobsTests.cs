@@ -188,11 +188,6 @@ namespace DRALEDORRemote.Tests
             return timer;
         }
 
-        static void ClickTool(MainForm main, string item)
-        {
-            ((ToolStripMenuItem)main.menu.Items[1]).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == item).PerformClick();
-        }
-
         [Fact]
         public void DownloadModuleMenuFetchesTheChosenFileFromTheUserFolder()
         {
@@ -202,7 +197,7 @@ namespace DRALEDORRemote.Tests
             {
                 using (Choose("Module", "gps.mod", local))
                 using (MainForm main = new MainForm())
-                    ClickTool(main, "Download Module...");
+                    MainFormTests.Item(main, "Tools", "Download Module...").PerformClick();
             });
             Assert.Equal("gps module\n", File.ReadAllText(local));
         }
@@ -215,7 +210,7 @@ namespace DRALEDORRemote.Tests
             {
                 using (Choose("Module", "gps.mod", null))
                 using (MainForm main = new MainForm())
-                    ClickTool(main, "Remove Module...");
+                    MainFormTests.Item(main, "Tools", "Remove Module...").PerformClick();
             });
             Assert.False(File.Exists(Path.Combine(files, "home/root/user/gps.mod")));
             Assert.True(File.Exists(Path.Combine(files, "home/root/beacon.mod")));

@@ -11,7 +11,7 @@ namespace DRALEDORRemote.Tests
 {
     public class MainFormTests
     {
-        static ToolStripItem Item(MainForm main, string menu, string item)
+        internal static ToolStripItem Item(MainForm main, string menu, string item)
         {
             ToolStripMenuItem top = main.menu.Items.OfType<ToolStripMenuItem>().First(m => m.Text == menu);
             return top.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == item);
@@ -249,16 +249,7 @@ namespace DRALEDORRemote.Tests
                     main.Show();
                     Assert.True(Polling(main, session));
                     string told = null;
-                    Timer answer = new Timer { Interval = 100 };
-                    answer.Tick += delegate
-                    {
-                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                        {
-                            told = TestUi.Field<string>(box, "msgbox_text");
-                            box.DialogResult = DialogResult.OK;
-                        }
-                    };
-                    answer.Start();
+                    Timer answer = Answer("MessageBoxForm", box => { told = TestUi.Field<string>(box, "msgbox_text"); box.DialogResult = DialogResult.OK; });
                     Login(main, "admin", "wrong");
                     Assert.True(TestUi.PumpUntil(() => told != null));
                     Assert.Equal("Invalid user id or password", told);

@@ -81,6 +81,7 @@ namespace Selriren.DRALEDOR.VisualControls
         public ShowMovesForm()
         {
             InitializeComponent();
+            GetMathMemberNames();
         }
 
 		public string AAQIPAddress
@@ -1993,7 +1994,7 @@ namespace Selriren.DRALEDOR.VisualControls
                 this.button7.Visible = false;
                 this.pictureBox1.Visible = false;
                 this.internalShowMoves.Visible = false;
-                foreach (TabPage page in this.tabControl1.TabPages)
+                foreach (TabPage page in new ArrayList(this.tabControl1.TabPages))
                 {
                     if (page.Text != "Positions")
                     {

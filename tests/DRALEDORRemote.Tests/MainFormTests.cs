@@ -121,6 +121,10 @@ namespace DRALEDORRemote.Tests
                 {
                     main.Show();
                     Assert.True(TestUi.PumpUntil(() => main.remote.ControllerConfig.Count > 0));
+                    Login(main, "operator", "operator");
+                    Assert.True(TestUi.PumpUntil(() => main.loginLevel == 4));
+                    Item(main, "Tools", "Show Movement").PerformClick();
+                    Assert.Equal(new[] { "Positions" }, TestUi.Field<TabControl>(main.showMovesForm, "tabControl1").TabPages.Cast<TabPage>().Select(p => p.Text));
                     Login(main, "admin", "admin");
                     Assert.True(TestUi.PumpUntil(() => main.remote.CurrentUser == "admin" && main.loginLevel == 9));
                     main.OpenDVBForm();
@@ -194,7 +198,7 @@ namespace DRALEDORRemote.Tests
         }
 
         [Fact]
-        public void ShowMovementCyclesBetweenTwoAzimuthsAndSavesTheRecord()
+        public void ShowMovementCyclesBetweenTwoAzimuthsWithASpeedFormulaAndSavesTheRecord()
         {
             // Kept beside the tests: Mono's file dialogs reopen in the last folder used.
             string file = Path.Combine(Path.GetDirectoryName(ControllerSession.DataFile), "showMoves.txt");
@@ -216,6 +220,9 @@ namespace DRALEDORRemote.Tests
                     TestUi.Field<TextBox>(form, "azMove1").Text = "100.00";
                     TestUi.Field<TextBox>(form, "azMove2").Text = "120.00";
                     TestUi.Field<TextBox>(form, "cyclesTextBox").Text = "2";
+                    // Set again at each move end, with x the cycles completed: 1 at the last.
+                    TestUi.Field<TextBox>(form, "azSpeedChangeFormula").Text = "sqrt(x+8)*5";
+                    TestUi.Field<CheckBox>(form, "speedAz").Checked = true;
                     string told = null;
                     using (Answer("MessageBoxForm", box => { told = TestUi.Field<string>(box, "msgbox_text"); box.DialogResult = DialogResult.OK; }))
                     {
@@ -223,6 +230,7 @@ namespace DRALEDORRemote.Tests
                         Assert.True(TestUi.PumpUntil(() => told != null, 30000));
                     }
                     Assert.Equal("Performed 2 movement cycles", told);
+                    Assert.Equal("15", session.Server.Config("FullSpeedAzVelocity"));
                     string[][] rows = TestUi.Field<DataGridView>(form, "dataGridView").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                         .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()).ToArray()).ToArray();
                     Assert.Equal(new[] { "(100.00,30.00,0.00)", "(120.00,30.00,0.00)", "(100.00,30.00,0.00)", "(120.00,30.00,0.00)" }, rows.Select(r => r[3]));

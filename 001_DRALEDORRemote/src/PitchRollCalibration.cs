@@ -778,6 +778,8 @@ namespace DRALEDORRemote
             this.MoveToRequested = false;
             this.isHomeActive = false;
             this.isMoveToActive = false;
+            // the CW limit no longer ends a sweep; a new Start runs a whole calibration
+            this.calWorkerState = "init";
 
             // stop any current data collecting
             this.dataCollector.Stop();

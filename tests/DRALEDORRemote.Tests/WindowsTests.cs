@@ -213,6 +213,11 @@ namespace DRALEDORRemote.Tests
                     Assert.Equal("2", s.Server.Config("ManualControlAzSpeed"));
                     Call(form, "stopButton_Click", null, EventArgs.Empty);
                     Assert.True(TestUi.PumpUntil(() => s.Server.Config("ManualControlAzSpeed") == "1"), s.Server.Config("ManualControlAzSpeed"));
+                    // After STOP the CW limit finishes nothing.
+                    s.Remote.SendUpdateCmdParm("goto", "az", "350");
+                    s.Remote.SendCmdReq("goto", null);
+                    Assert.True(TestUi.PumpUntil(() => ((ControllerVariable)Field(form, "azCWLimitStatusValue")).Value == "1", 30000));
+                    Assert.False(TestUi.PumpUntil(() => (string)Field(form, "calWorkerState") != "init", 2000));
                     form.Hide();
                 }
             });

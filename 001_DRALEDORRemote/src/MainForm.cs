@@ -103,10 +103,15 @@ namespace DRALEDORRemote
 
         private void RemoveModule()
         {
-            // An "All ..." type hands over no file; its moduleName may be a file chosen before.
+            // An "All ..." type removes its whole list (its moduleName may be a file chosen before).
             ModRemove chooser = new ModRemove(controllerAddress);
-            if (chooser.ShowDialog(this) == DialogResult.OK && !chooser.moduleType.Contains("All"))
-                RunModuleJob(chooser.moduleLocation, "call rm '" + chooser.moduleName.Replace("'", "'\\''") + "'");
+            if (chooser.ShowDialog(this) != DialogResult.OK) return;
+            string[] files = chooser.moduleType == "All Modules" ? chooser.beaconList.ToArray()
+                : chooser.moduleType == "All General Files" ? chooser.generalList.ToArray() : new[] { chooser.moduleName };
+            string rm = "";
+            foreach (string file in files)
+                rm += "call rm '" + (chooser.userList.Contains(file) ? "/home/root/user/" : "/home/root/") + file.Replace("'", "'\\''") + "'\n";
+            RunModuleJob("/home/root", rm.TrimEnd());
         }
 
         // One WinSCP session as the other file jobs open theirs; what WinSCP answered is shown.

@@ -10,7 +10,8 @@ namespace Selriren.DRALEDOR.VisualControls
     /// <summary>
     /// Dialog that lists files on the controller in the background, then lets the user choose a
     /// type and file. The caller reads moduleType, moduleSpecifics, moduleName and moduleLocation
-    /// (the chosen file's folder) after DialogResult.OK.
+    /// (the chosen file's folder) after DialogResult.OK, and for an "All" type the listed files
+    /// (beaconList, generalList; userList holds those from the user folder).
     /// </summary>
     public class ModRemove : Form
     {
@@ -38,12 +39,12 @@ namespace Selriren.DRALEDOR.VisualControls
         private bool libCheck = false;
         private bool geoCheck = false;
         private bool generalCheck = false;
-        private List<String> beaconList = new List<string>();
+        public List<String> beaconList = new List<string>();
         private List<String> modemList = new List<string>();
         private List<String> libList = new List<string>();
         private List<String> geoList = new List<string>();
-        private List<string> generalList = new List<string>();
-        private List<string> userList = new List<string>();
+        public List<string> generalList = new List<string>();
+        public List<string> userList = new List<string>();
         private BackgroundWorker backgroundWorker1;
         private System.ComponentModel.IContainer components = null;
 

@@ -203,9 +203,10 @@ namespace DRALEDORRemote.Tests
         }
 
         [Fact]
-        public void RemoveModuleMenuRemovesTheChosenFileFromTheUserFolder()
+        public void RemoveModuleMenuRemovesTheChosenFileFromTheUserFolderThenAllModules()
         {
             File.WriteAllText(Path.Combine(files, "home/root/user/gps.mod"), "gps module\n");
+            File.WriteAllText(Path.Combine(files, "home/root/user/nav.mod"), "nav module\n");
             TestUi.Run(() =>
             {
                 using (Choose("Module", "gps.mod", null))
@@ -214,6 +215,15 @@ namespace DRALEDORRemote.Tests
             });
             Assert.False(File.Exists(Path.Combine(files, "home/root/user/gps.mod")));
             Assert.True(File.Exists(Path.Combine(files, "home/root/beacon.mod")));
+            // "All Modules" takes every listed module, each from its own folder, and nothing else.
+            TestUi.Run(() =>
+            {
+                using (Choose("All Modules", null, null))
+                using (MainForm main = new MainForm())
+                    MainFormTests.Item(main, "Tools", "Remove Module...").PerformClick();
+            });
+            Assert.Empty(Directory.GetFiles(files, "*.mod", SearchOption.AllDirectories));
+            Assert.True(File.Exists(Path.Combine(files, "home/root/user/notes.txt")));
         }
 
         [Fact]

@@ -195,7 +195,7 @@ namespace DRALEDORRemote.Tests
                 using (Opened o = new Opened())
                 {
                     Configuration f = o.Form;
-                    Field<TextBox>(f, "searchTextbox").Text = "az motor; pol motor";
+                    Field<TextBox>(f, "searchTextbox").Text = "az motor max ang; pol motor max ang";
                     Click(f, "searchButton");
                     Assert.Equal(new[] { "AzMotorMaxAngAcc", "PolMotorMaxAngAcc", "AzMotorMaxAngDec", "PolMotorMaxAngDec" }.OrderBy(n => n),
                         Rows(f, "corePropertyGrid").Cast<ConfigurationItemProperty>().Select(p => p.ItemName).OrderBy(n => n));

@@ -171,7 +171,8 @@ namespace DRALEDORRemote.Tests
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
                 if (top is ModDownload || top is ModRemove)
                 {
-                    if (!Field<ComboBox>(top, "modType").Items.Contains(type)) return;
+                    // Under Mono a closed dialog loses its handle: wait until the listing worker made its last Invoke.
+                    if (!Field<ComboBox>(top, "modType").Items.Contains(type) || Field<System.ComponentModel.BackgroundWorker>(top, "backgroundWorker1").IsBusy) return;
                     Field<ComboBox>(top, "modType").SelectedItem = type;
                     Field<ComboBox>(top, "modSpec").SelectedItem = module;
                     Field<Button>(top, top is ModDownload ? "downloadButton" : "removeButton").PerformClick();

@@ -164,12 +164,14 @@ namespace DRALEDORRemote.Tests
                     main.Show();
                     Assert.True(Polling(main, session));
                     Item(main, "Tools", "Automatic Configuration").PerformClick();
-                    int asked = session.Server.Received.Count(r => r == "auto.config.req");
-                    TestUi.Field<Button>(main.autoConfig, "getACbutton").PerformClick();
                     // The Configured Items list names each target the controller's rules set (Feed).
                     DataGridView list = TestUi.Field<DataGridView>(main.autoConfig, "dataGridView2");
-                    Assert.True(TestUi.PumpUntil(() => session.Server.Received.Count(r => r == "auto.config.req") > asked
-                        && list.Rows.Cast<DataGridViewRow>().Any(row => "Feed".Equals(row.Cells[0].Value))));
+                    Func<bool> listed = () => list.Rows.Cast<DataGridViewRow>().Any(row => "Feed".Equals(row.Cells[0].Value));
+                    // The window asks when it opens; Get empties the list, so it is pressed once that reply is in.
+                    Assert.True(TestUi.PumpUntil(listed));
+                    int asked = session.Server.Received.Count(r => r == "auto.config.req");
+                    TestUi.Field<Button>(main.autoConfig, "getACbutton").PerformClick();
+                    Assert.True(TestUi.PumpUntil(() => session.Server.Received.Count(r => r == "auto.config.req") > asked && listed()));
                     main.Close();
                 }
             });

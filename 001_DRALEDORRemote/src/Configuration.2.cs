@@ -695,9 +695,9 @@ namespace DRALEDORRemote
                     float latVal;
                     if (float.TryParse(numericPart, out latVal))
                     {
-                        // Only values from -180 to 180 pass this check; anything else is rejected
+                        // Only values from -90 to 90 pass this check; anything else is rejected
                         // and the old value is put back.
-                        if (latVal >= -180 && latVal <= 180)
+                        if (latVal >= -90 && latVal <= 90)
                         {
                             // A plain signed number takes its hemisphere from the sign. A value
                             // with letters must contain S or N, and S is checked first. For

@@ -49,7 +49,7 @@ namespace DRALEDORRemote
                 }
                 if(serialLines[i].Contains("="))
                 {
-                    string[] serialValue = serialLines[i].Split('=');
+                    string[] serialValue = serialLines[i].Split(new char[] { '=' }, 2);
                     fieldString = fieldString + '&' + serialValue[0];
                     valueString = valueString + '&' + serialValue[1];
 

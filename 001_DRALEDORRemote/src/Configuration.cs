@@ -644,8 +644,8 @@ namespace DRALEDORRemote
         }
 
         /// <summary>
-        /// Runs on the thread that raised the reply event, so tree and config-set work happen
-        /// before the Invoke; only the tab refresh is marshalled to the UI thread.
+        /// Runs on the thread that raised the reply event, so config-set work happens there;
+        /// the tree rebuild and the tab refresh are marshalled to the UI thread.
         /// </summary>
         public void sigConfigSetRespEvent(Selriren.DRALEDOR.DRALEDORRemProtCli.SigConfigSetRespEventArgs e)
         {
@@ -696,14 +696,17 @@ namespace DRALEDORRemote
 
             // The tree is rebuilt only when the count differs, so a reply with the same number of
             // sets under different names leaves the old node labels in place.
-            if (sigTreeView.Nodes.Count != newFile.m_CsSets.Count)
+            Invoke(new MethodInvoker(() =>
             {
-                sigTreeView.Nodes.Clear();
-                for (int i = 0; i < newFile.m_CsSets.Count; i++)
+                if (sigTreeView.Nodes.Count != newFile.m_CsSets.Count)
                 {
-                    sigTreeView.Nodes.Add(newFile.m_CsSets[i].m_CsName.getValue());
+                    sigTreeView.Nodes.Clear();
+                    for (int i = 0; i < newFile.m_CsSets.Count; i++)
+                    {
+                        sigTreeView.Nodes.Add(newFile.m_CsSets[i].m_CsName.getValue());
+                    }
                 }
-            }
+            }));
 
             // The baseline copy is taken only on the first reply after SetRemoteConnection; later
             // replies refresh only the current copy, so the two can be compared for unsaved

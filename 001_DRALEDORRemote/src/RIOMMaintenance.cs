@@ -60,6 +60,16 @@ namespace DRALEDORRemote
         {
             BackgroundWorker winscpListWorker = new BackgroundWorker();
             winscpListWorker.DoWork += new DoWorkEventHandler(identifyPayloads_DoWork);
+            winscpListWorker.RunWorkerCompleted += (s, args) =>
+            {
+                if (args.Error != null)
+                {
+                    statusLabel.Text = "";
+                    progressBar.Style = ProgressBarStyle.Continuous;
+                    changeButtons(true);
+                    MessageBox.Show(this, "Unable to identify Payloads on the Controller: " + args.Error.Message);
+                }
+            };
             // Panels stay disabled until updatePayloadList finishes, so no action can run against
             // a half-built list.
             changeButtons(false);
@@ -151,6 +161,16 @@ namespace DRALEDORRemote
 
         private void uploadWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                changeButtons(true);
+                statusLabel.Text = "";
+                progressBar.Style = ProgressBarStyle.Continuous;
+                toggleButtons(true);
+                MessageBox.Show(this, "Upload of the Payload(s) failed: " + e.Error.Message);
+                return;
+            }
+
             MessageBox.Show(this, "Upload of the new Payload(s) has been completed");
 
             this.Invoke(new MethodInvoker(() => { changeButtons(true); }));
@@ -330,11 +350,11 @@ namespace DRALEDORRemote
             WinSCP.startWinSCP(winscp);
 
             winscp.StandardInput.WriteLine("cd /home/root");
-            for (int i = 0; i < deleteCheckList.CheckedItems.Count; i++)
+            for (int i = 0; i < removedPayloads.Count; i++)
             {
                 // Names come from the controller listing of /home/root, the directory set just
                 // above.
-                winscp.StandardInput.WriteLine(string.Format("call rm {0}", quoteShellArgument(deleteCheckList.CheckedItems[i].ToString())));
+                winscp.StandardInput.WriteLine(string.Format("call rm {0}", quoteShellArgument(removedPayloads[i])));
             }
 
             WinSCP.winscpWaitForExit(winscp);
@@ -452,6 +472,17 @@ namespace DRALEDORRemote
 
                         BackgroundWorker programWorker = new BackgroundWorker();
                         programWorker.DoWork += new DoWorkEventHandler(programWorker_DoWork);
+                        programWorker.RunWorkerCompleted += (s, args) =>
+                        {
+                            if (args.Error != null)
+                            {
+                                statusLabel.Text = "";
+                                progressBar.Style = ProgressBarStyle.Continuous;
+                                changeButtons(true);
+                                toggleButtons(true);
+                                MessageBox.Show(this, "Programming of RIOMs failed: " + args.Error.Message);
+                            }
+                        };
                         programWorker.RunWorkerAsync();
                     }
                 }
@@ -687,6 +718,16 @@ namespace DRALEDORRemote
 
                     BackgroundWorker programWorker = new BackgroundWorker();
                     programWorker.DoWork += new DoWorkEventHandler(deleteWorker_DoWork);
+                    programWorker.RunWorkerCompleted += (s, args) =>
+                    {
+                        if (args.Error != null)
+                        {
+                            statusLabel.Text = "";
+                            progressBar.Style = ProgressBarStyle.Continuous;
+                            toggleButtons(true);
+                            MessageBox.Show(this, "Removal of the Payload(s) failed: " + args.Error.Message);
+                        }
+                    };
                     programWorker.RunWorkerAsync();
                 }
             }

@@ -930,9 +930,14 @@ namespace DRALEDORRemote
                     Double.TryParse(tempSatLong[0], out satlong);
                     if (tempSatLong[1] == "W")
                         satlong *= -1;
-                    // The window is compared as plain signed numbers. Example: a site at 10 W with
-                    // delta 81.30 keeps 91.30 W through 71.30 E.
-                    if (satlong >= (longmin - deltaLongitude) && satlong <= (longmin + deltaLongitude))
+                    // The window is compared on the signed difference wrapped into [-180, 180].
+                    // Example: a site at 10 W with delta 81.30 keeps 91.30 W through 71.30 E.
+                    double diffLong = (satlong - longmin) % 360.0;
+                    if (diffLong > 180.0)
+                        diffLong -= 360.0;
+                    else if (diffLong < -180.0)
+                        diffLong += 360.0;
+                    if (Math.Abs(diffLong) <= deltaLongitude)
                     {
                         satListDataGrid.Rows[i].Visible = true;
                         if (firstVisibleRow == -1)

@@ -155,6 +155,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli
         public void Parse()
         {
             // Entry point of the parser thread. It reads responses until the stream ends or fails.
+            TcpClient ownSocket = tcpSocket;
             try
             {
                 // Reads from the reader created in Open; running this before Open has set that
@@ -171,8 +172,10 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli
 			{ Console.WriteLine("Socket Closed. Unhandled Exception : {0}", e); 
 			}
 			// Runs after every exit from parsing, normal end of document or exception alike, so
-			// the connection is always closed when reading stops.
-			Close();
+			// the connection this thread read from is closed when reading stops, unless Open has
+			// since replaced it.
+			if (ownSocket == tcpSocket)
+				Close();
 		}
 		/// <summary>
 		/// Parse the xml stream.

@@ -73,8 +73,12 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli
     /// </summary>
     protected virtual void OnConnect(string status)
     {
-      // initialize in/out status for a new connection
-      _transmitting = false;
+      // initialize in/out status for a new connection, unless a sender currently holds the writer
+      if (_writerMutex.WaitOne(0))
+      {
+        _transmitting = false;
+        _writerMutex.ReleaseMutex();
+      }
       // Both flags are reset before the handlers run, so a handler that reads IsWaitingForResponse
       // sees the state of the new connection attempt.
       _waitingForResponse = false;
@@ -101,8 +105,9 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli
     /// </summary>
     protected override void Dispose( bool disposing )
     {
-      // This releases only the designer container. The connection thread is ended by Stop, not
-      // here.
+      // This ends the connection thread through Stop and releases the designer container.
+      if (disposing)
+        Stop();
       if( disposing && components != null)
       	components.Dispose();
       base.Dispose( disposing );

@@ -346,6 +346,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli
 		{
 			base.OnVariableDataResp(oData);
 			dataSource.UpdateData(oData);
+			dataRecievedOnce = true;
 		}
 
 		protected override void OnConfigChanged(ConfigChanged oData)

@@ -55,6 +55,16 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli
 					m_ActiveCount.setValue( input.Value );
 					}
 				}
+
+		// Consume any content up to this element's own end tag
+			if ( isNotEmptyTag )
+				{
+				input.MoveToElement() ;
+				int depth = input.Depth ;
+				while ( input.Read() && !( input.NodeType == XmlNodeType.EndElement && input.Depth == depth ) )
+					{
+					}
+				}
 			}
 	}
 }

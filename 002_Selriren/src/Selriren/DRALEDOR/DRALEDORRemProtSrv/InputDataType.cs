@@ -28,7 +28,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
     }
 
     /// <summary>
-    /// Attributes only; bIsEmpty is read, but child content is never consumed.
+    /// Attributes only; child content, if any, is skipped up to the end tag.
     /// </summary>
     public override void Parse(XmlReader input)
     {
@@ -44,6 +44,13 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
           m_Value.setValue(input.Value);
           continue;
         }
+      }
+
+      if(!bIsEmpty)
+      {
+        input.MoveToElement();
+        int depth = input.Depth;
+        while(input.Read() && !(input.NodeType == XmlNodeType.EndElement && input.Depth == depth)) {}
       }
     }
   }

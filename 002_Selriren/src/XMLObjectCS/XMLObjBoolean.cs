@@ -1,7 +1,8 @@
 namespace XMLObjectCS
 {
 	/// <summary>
-	/// Parses true from any value longer than one character whose first letter is T or t.
+	/// Parses true from "1" and from any value longer than one character whose first letter is
+	/// T or t.
 	/// </summary>
 	public class	XMLObjBoolean : XMLObjString
 	{
@@ -11,7 +12,7 @@ namespace XMLObjectCS
 		{
 			base.setValue(value);
 			// A single "T" or "t" parses as false because of the length test; "tx" gives true.
-			if ((1 < value.Length) && ((('T' == value[0]) || ('t' == value[0]))))
+			if (((1 < value.Length) && ((('T' == value[0]) || ('t' == value[0])))) || ("1" == value))
 				m_bValue = true;
 			else
 				m_bValue = false;

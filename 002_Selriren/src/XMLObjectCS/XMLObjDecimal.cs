@@ -11,9 +11,9 @@ namespace XMLObjectCS
 		public override void	setValue(string	value)
 		{
 			base.setValue(value) ;
-			// double.Parse follows the current culture and throws on malformed or null input; the
+			// double.Parse uses the invariant culture and throws on malformed or null input; the
 			// base value has already been set by then.
-			m_fValue = double.Parse(value);
+			m_fValue = double.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -26,7 +26,7 @@ namespace XMLObjectCS
 
 		protected override void	MakeString(string	format)
 		{
-			m_strValue = m_fValue.ToString(format);
+			m_strValue = m_fValue.ToString(format, System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}  //  XMLObjDecimal
 }

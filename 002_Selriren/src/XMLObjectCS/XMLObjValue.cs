@@ -147,9 +147,10 @@ namespace XMLObjectCS
         public virtual void Parse(System.Xml.XmlReader input)
         {
             // Reading stops at the first end element, so this must be called with the reader on
-            // this object's start tag. The loop does not check IsEmptyElement: for an empty tag no
-            // end element of its own is reported, and the loop runs on to the parent's end tag, or
-            // to the end of the input.
+            // this object's start tag. An empty tag reports no end element of its own, so for one
+            // the method returns without reading.
+            if (input.IsEmptyElement)
+                return;
             while (input.Read())
             {
                 if (input.NodeType == System.Xml.XmlNodeType.EndElement)

@@ -290,13 +290,10 @@ namespace Selriren.DRALEDOR.VisualControls
                                             tempTemp2.Add(((Selriren.DRALEDOR.DRALEDORRemProtCli.AcConfigSet)((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcConfigBased[i]).m_AcConfigSets[k]).m_AcSetPairs[u].m_AcItemValue.toString());
                                         }
                                     }
-                                    // A set in which no pair matched a known item adds nothing
-                                    // here.
-                                    if (tempTemp.Count > 0)
-                                    {
-                                        tempCategory.Add(tempTemp);
-                                        tempItemValues.Add(tempTemp2);
-                                    }
+                                    // A set in which no pair matched a known item is still added
+                                    // empty, so item values stay aligned with Values.
+                                    tempCategory.Add(tempTemp);
+                                    tempItemValues.Add(tempTemp2);
                                 }
 
                                 // Collects the distinct item names over all sets in order of first
@@ -417,11 +414,8 @@ namespace Selriren.DRALEDOR.VisualControls
                                             tempTemp2.Add(((Selriren.DRALEDOR.DRALEDORRemProtCli.AcConfigSet)((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcSensorBased[i]).m_AcConfigSets[k]).m_AcSetPairs[u].m_AcItemValue.toString());
                                         }
                                     }
-                                    if (tempTemp.Count > 0)
-                                    {
-                                        tempCategory.Add(tempTemp);
-                                        tempItemValues.Add(tempTemp2);
-                                    }
+                                    tempCategory.Add(tempTemp);
+                                    tempItemValues.Add(tempTemp2);
                                 }
 
                                 List<string> tempTemp3 = new List<string>();
@@ -712,7 +706,7 @@ namespace Selriren.DRALEDOR.VisualControls
                         dataGridView[0, i + 1].Value = autoConfigObjectList[index].Items[i].Name;
                         for (int j = 0; j < autoConfigObjectList[index].Values.Length; j++)
                         {
-                            if(dataGridView[0, i+1].Value!=null||dataGridView[0, i+1].Value.ToString()=="")
+                            if(dataGridView[0, i+1].Value!=null&&dataGridView[0, i+1].Value.ToString()!="")
                             {
                                 int j2 = 0;
                                 for (; j2 < remoteConnection.ControllerConfig.Count; j2++)
@@ -1095,7 +1089,7 @@ namespace Selriren.DRALEDOR.VisualControls
                 blankAC = true;
             }
 
-            if (blankAC)
+            if (blankAC && currentVar != "")
             {
                 commitCurrentGridInfo();
             }
@@ -1274,8 +1268,7 @@ namespace Selriren.DRALEDOR.VisualControls
                     }
                     else
                     {
-                        // A row with no item name stops at once and is still stored, with an empty
-                        // name and no values.
+                        // A row with no item name stops at once and is not stored.
                         if (j == 0)
                             break;
                         // An empty value cell is kept as "" so each value stays aligned with its
@@ -1284,6 +1277,8 @@ namespace Selriren.DRALEDOR.VisualControls
                         tempItems.Add("");
                     }
                 }
+                if (dataGridView[0, i].Value == null)
+                    continue;
                 AutoConfigObjectItem tempAOOI = new AutoConfigObjectItem(tempCategory, tempItems.ToArray());
                 tempAOOIList.Add(tempAOOI);
             }
@@ -1356,6 +1351,7 @@ namespace Selriren.DRALEDOR.VisualControls
                 if (dataGridView.CurrentCell.RowIndex == dataGridView.Rows.Count - 1)
                     return;
                 dataGridView.Rows.Remove(dataGridView.Rows[dataGridView.CurrentCell.RowIndex]);
+                activeGridRow--;
             }
         }
 
@@ -1371,6 +1367,7 @@ namespace Selriren.DRALEDOR.VisualControls
                 if (dataGridView.CurrentCell.ColumnIndex == dataGridView.Columns.Count - 1)
                     return;
                 dataGridView.Columns.Remove(dataGridView.Columns[dataGridView.CurrentCell.ColumnIndex]);
+                activeGridColumn--;
             }
         }
 

@@ -202,10 +202,10 @@ namespace Selriren.DRALEDOR.VisualControls
             {
                 data1[i] = null;
             }
-            mutexData.ReleaseMutex();
             // With every data1 entry null, MakeDataArrays refills the first numberOfLines lines
             // with padding only. Lines beyond that stay null until NumberOfLines is raised.
             MakeDataArrays();
+            mutexData.ReleaseMutex();
         }
 
 
@@ -229,16 +229,22 @@ namespace Selriren.DRALEDOR.VisualControls
                 // catch discards it, though CheckDataValue has already run.
                 if (mutexData.WaitOne())
                 {
-                    CheckDataValue(dataValue);
-                    data1[dataset][dataPoint] = dataValue;
-                    // This allows us to make real y values correspond to the screen.
-                    pointData1[dataset][dataPoint].Y = CalcY(dataValue);
+                    try
+                    {
+                        CheckDataValue(dataValue);
+                        data1[dataset][dataPoint] = dataValue;
+                        // This allows us to make real y values correspond to the screen.
+                        pointData1[dataset][dataPoint].Y = CalcY(dataValue);
 
-                    // The x value is simply calculated from the array index,
-                    // scaled to the width of the control.
+                        // The x value is simply calculated from the array index,
+                        // scaled to the width of the control.
                         pointData1[dataset][dataPoint].X = CalcX(dataPoint);
 
-                    mutexData.ReleaseMutex();
+                    }
+                    finally
+                    {
+                        mutexData.ReleaseMutex();
+                    }
                 }
             }
             catch
@@ -288,44 +294,50 @@ namespace Selriren.DRALEDOR.VisualControls
         {
             // append a point to the graph line now
             mutexData.WaitOne();
-            CheckDataValue(dataValue);
-
-            // The index the value was stored at, captured before the write position advances.
-            int dp = currentDataPoint;
-            // set the data point and the associated pixel point for display
-            data1[dataset][currentDataPoint] = dataValue;
-            this.pointData1[dataset][currentDataPoint].Y = CalcY(dataValue);
-            this.pointData1[dataset][currentDataPoint].X = CalcX(currentDataPoint);
-
-            currentDataPoint++;
-            if (currentDataPoint==1)
+            try
             {
-                Invalidate();
-            }
-            else if (currentDataPoint >= data1[dataset].Length)
-            {
-                // The end of the array has been reached, so writing restarts at index 0 and
-                // overwrites the oldest values. With the default 10000 ms extent and 100 ms
-                // interval the array has 101 slots, so index 100 is followed by 0.
-                currentDataPoint = 0;
+                CheckDataValue(dataValue);
 
-                // Promote the extremes gathered during the sweep just finished, so the reported
-                // range covers only the last full sweep and can shrink. MinMaxChanged is raised
-                // here even when the values are unchanged.
-                minObserved = minObservedCurrent;
-                maxObserved = maxObservedCurrent;
-                minObservedCurrent = 999999;
-                maxObservedCurrent = -999999;
-                if (MinMaxChanged != null)
-                    MinMaxChanged(this, null);
-                Invalidate();
+                // The index the value was stored at, captured before the write position advances.
+                int dp = currentDataPoint;
+                // set the data point and the associated pixel point for display
+                data1[dataset][currentDataPoint] = dataValue;
+                this.pointData1[dataset][currentDataPoint].Y = CalcY(dataValue);
+                this.pointData1[dataset][currentDataPoint].X = CalcX(currentDataPoint);
+
+                currentDataPoint++;
+                if (currentDataPoint==1)
+                {
+                    Invalidate();
+                }
+                else if (currentDataPoint >= data1[dataset].Length)
+                {
+                    // The end of the array has been reached, so writing restarts at index 0 and
+                    // overwrites the oldest values. With the default 10000 ms extent and 100 ms
+                    // interval the array has 101 slots, so index 100 is followed by 0.
+                    currentDataPoint = 0;
+
+                    // Promote the extremes gathered during the sweep just finished, so the reported
+                    // range covers only the last full sweep and can shrink. MinMaxChanged is raised
+                    // here even when the values are unchanged.
+                    minObserved = minObservedCurrent;
+                    maxObserved = maxObservedCurrent;
+                    minObservedCurrent = 999999;
+                    maxObservedCurrent = -999999;
+                    if (MinMaxChanged != null)
+                        MinMaxChanged(this, null);
+                    Invalidate();
+                }
+                else
+                {
+                    Invalidate();
+                }
+                return dp;
             }
-            else
+            finally
             {
-                Invalidate();
+                mutexData.ReleaseMutex();
             }
-            mutexData.ReleaseMutex();
-            return dp;
         }
 
         /// <summary>
@@ -703,10 +715,10 @@ namespace Selriren.DRALEDOR.VisualControls
                 Pen gridPen = new Pen(Color.Black, 1.0f);
                 Pen center = new Pen(Color.LightBlue,1.0f);
                 // Example: range 0..100 with interval 10 gives 10 bands, and on a 200 px control
-                // the 9 inner lines sit 20 px apart. The range divided by the interval must be at
-                // least 1 for the division on the next line.
+                // the 9 inner lines sit 20 px apart. A range smaller than the interval gives no
+                // inner lines.
                 int vertTickCount = (int)((maxYValueInternal - minYValueInternal) / tickIntervalYInternal);
-                int vertTickSpacing = Height/vertTickCount;
+                int vertTickSpacing = vertTickCount != 0 ? Height/vertTickCount : Height;
                 // Starts at 1 and stops before vertTickCount so no grid line lands on the top or
                 // bottom edge. Because the spacing is an integer, the bands need not fill the
                 // height exactly.
@@ -769,7 +781,7 @@ namespace Selriren.DRALEDOR.VisualControls
                         // Calculate both the new Horizontal and Vertical Tick Spacing.
                         pixelsPerInterval = Width/(float)(data1[0].Length-1);
                         int vertTickCount = (int)((maxYValueInternal - minYValueInternal) / tickIntervalYInternal);
-                        int vertTickSpacing = Height/vertTickCount;
+                        int vertTickSpacing = vertTickCount != 0 ? Height/vertTickCount : Height;
                         Console.WriteLine("x grid pxPerTick={0}, Width={1}, numTicks={2}", pixelsPerInterval, Width, data1[0].Length);
 
                         // calc points for each data line

@@ -9,6 +9,7 @@ namespace Selriren.DRALEDOR.VisualControls
     {
         private DRALEDORRemote remoteConnection;
         private StreamWriter outFile = null;
+        private readonly object outFileLock = new object();
         public string currentLogLevel = "none";
         public string remoteBuildNumber = "";
         private bool loggingActive = false;
@@ -101,9 +102,12 @@ namespace Selriren.DRALEDOR.VisualControls
             {
                 if (e.LogResp != null)
                 {
-                    if (this.outFile != null)
-                        if (this.logToFile.Checked == true && loggingActive == true)
-                            this.outFile.WriteLine(e.LogResp.m_Entry.getValue());
+                    lock (this.outFileLock)
+                    {
+                        if (this.outFile != null)
+                            if (this.logToFile.Checked == true && loggingActive == true)
+                                this.outFile.WriteLine(e.LogResp.m_Entry.getValue());
+                    }
 
                     // The cap is read from the saved setting. With a cap of 500 the list grows to
                     // 501 lines and stays there. Each message removes at most one line, so
@@ -161,11 +165,19 @@ namespace Selriren.DRALEDOR.VisualControls
                 d.Title = "Filename to log to";
                 if (d.ShowDialog() == DialogResult.OK)
                 {
-                    this.loggingActive = true;
                     // This overwrites any existing file. RemoteBuildNumber must be set before the
                     // box is checked for the header to hold it.
-                    this.outFile = new System.IO.StreamWriter(d.FileName);
-                    this.outFile.WriteLine("Build Number: " + remoteBuildNumber);
+                    try
+                    {
+                        this.outFile = new System.IO.StreamWriter(d.FileName);
+                        this.outFile.WriteLine("Build Number: " + remoteBuildNumber);
+                        this.loggingActive = true;
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(this, "An Error occurred trying to open the file with the following exception:\r\n\n" + ex.Message.ToString(), "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        this.logToFile.Checked = false;
+                    }
                 }
                 else
                 {
@@ -182,9 +194,12 @@ namespace Selriren.DRALEDOR.VisualControls
                     {
                         // Cleared before Close so the log handler stops writing to the writer
                         // being closed.
-                        this.loggingActive = false;
-                        this.outFile.Close();
-                        this.outFile = null;
+                        lock (this.outFileLock)
+                        {
+                            this.loggingActive = false;
+                            this.outFile.Close();
+                            this.outFile = null;
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -201,9 +216,12 @@ namespace Selriren.DRALEDOR.VisualControls
             {
                 try
                 {
-                    this.loggingActive = false;
-                    this.outFile.Close();
-                    this.outFile = null;
+                    lock (this.outFileLock)
+                    {
+                        this.loggingActive = false;
+                        this.outFile.Close();
+                        this.outFile = null;
+                    }
                     // This runs CheckedChanged again, which finds outFile null and does nothing.
                     logToFile.Checked = false;
                 }

@@ -58,6 +58,11 @@ public class WinSCP
         while (authorized == false)
         {
             string data = winscp.StandardOutput.ReadLine();
+            if (data == null)
+            {
+                Console.WriteLine("WinFTP Connection Failed");
+                return false;
+            }
             if (data.Contains("Session started."))
             {
                 Console.WriteLine("WinFTP Connection Established");

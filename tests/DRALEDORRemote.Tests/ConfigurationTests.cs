@@ -205,6 +205,14 @@ namespace DRALEDORRemote.Tests
                     Assert.Equal("20", Row(f, "corePropertyGrid", "AzMotorMaxAngAcc"));
                     Assert.DoesNotContain("config.update", o.Session.Server.Received);
                     Assert.False(Field<Button>(f, "saveButton").Enabled);
+
+                    // A latitude beyond 90 degrees is refused too.
+                    Field<TextBox>(f, "searchTextbox").Text = "manual latitude";
+                    Click(f, "searchButton");
+                    using (new DialogAnswers(DialogResult.OK))
+                        Edit(f, "corePropertyGrid", "ManualLattitude", "120");
+                    Assert.Equal("38.90", Row(f, "corePropertyGrid", "ManualLattitude"));
+                    Assert.DoesNotContain("config.update", o.Session.Server.Received);
                 }
             });
         }

@@ -61,6 +61,22 @@ namespace DRALEDORRemote.Tests
             });
         }
 
+        [Fact]
+        public void RepliesParseTheSameWithEmptyOrClosedElements()
+        {
+            // An empty documentation element must not end the list it stands in.
+            var config = new ConfigListResp();
+            config.Parse(Reader("<config.list.resp MSGID=\"0\"><config.items name=\"A\"><documentation /></config.items>"
+                + "<config.items name=\"B\"><documentation>b</documentation></config.items></config.list.resp>"));
+            Assert.Equal(new[] { "A", "B" }, config.m_ConfigItems.Select(i => i.m_Name.getValue()));
+
+            // An attribute-only element written with an end tag is read whole.
+            var users = new UserDataList();
+            users.Parse(Reader("<user.data.list><users userid=\"admin\" level=\"9\"></users>"
+                + "<users userid=\"user\" level=\"1\" /></user.data.list>"));
+            Assert.Equal(new[] { "admin", "user" }, users.m_Users.Select(u => u.m_Userid.getValue()));
+        }
+
         public class Row
         {
             public string Name { get; set; }

@@ -53,6 +53,14 @@ namespace DRALEDORRemote.Tests
                     Func<string> rows = () => string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[2].Value));
                     Assert.True(TestUi.PumpUntil(() => rows() == "SES-15 129.00 W,Hotbird 13C 13.00 E,Astra 1KR 19.20 E,Intelsat 36 68.50 E"), rows());
 
+                    // From a site at 160 E only SES-15 at 129 W, 71 degrees away across 180, is in view.
+                    s.Server.SetVariable("long", "160.00 E");
+                    Assert.True(TestUi.PumpUntil(() => Field<ControllerVariable>(form, "longitude").Value == "160.00 E"));
+                    CheckBox inView = (CheckBox)Field(form, "visibleCheckbox");
+                    inView.Checked = true;
+                    Assert.Equal(new object[] { "SES-15" }, grid.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => r.Cells[1].Value));
+                    inView.Checked = false;
+
                     Answer(null, "Yes");
                     Call(form, "satListDataGrid_CellClick", grid, new DataGridViewCellEventArgs(8, 0));
                     Assert.True(TestUi.PumpUntil(() => rows() == "Hotbird 13C 13.00 E,Astra 1KR 19.20 E,Intelsat 36 68.50 E"), rows());

@@ -265,8 +265,8 @@ namespace Selriren.DRALEDOR.VisualControls
 
                                 for (int k = 0; k < ((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcConfigBased[i]).m_AcConfigSets.Count; k++)
                                 {
-                                    List<string> tempTemp = new List<string>();
-                                    List<string> tempTemp2 = new List<string>();
+                                    List<string> setItemNames = new List<string>();
+                                    List<string> setItemValues = new List<string>();
 
                                     for (int u = 0; u < (((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcConfigBased[i]).m_AcConfigSets[k]).m_AcSetPairs.Count; u++)
                                     {
@@ -286,35 +286,35 @@ namespace Selriren.DRALEDOR.VisualControls
                                         }
                                         else
                                         {
-                                            tempTemp.Add(tempM);
-                                            tempTemp2.Add(((Selriren.DRALEDOR.DRALEDORRemProtCli.AcConfigSet)((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcConfigBased[i]).m_AcConfigSets[k]).m_AcSetPairs[u].m_AcItemValue.toString());
+                                            setItemNames.Add(tempM);
+                                            setItemValues.Add(((Selriren.DRALEDOR.DRALEDORRemProtCli.AcConfigSet)((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcConfigBased[i]).m_AcConfigSets[k]).m_AcSetPairs[u].m_AcItemValue.toString());
                                         }
                                     }
                                     // A set in which no pair matched a known item is still added
                                     // empty, so item values stay aligned with Values.
-                                    tempCategory.Add(tempTemp);
-                                    tempItemValues.Add(tempTemp2);
+                                    tempCategory.Add(setItemNames);
+                                    tempItemValues.Add(setItemValues);
                                 }
 
                                 // Collects the distinct item names over all sets in order of first
                                 // appearance. Each becomes one grid row.
-                                List<string> tempTemp3 = new List<string>();
+                                List<string> itemNames = new List<string>();
                                 for (int k = 0; k < tempCategory.Count; k++)
                                 {
                                     for (int u = 0; u < tempCategory[k].Count; u++)
                                     {
-                                        Boolean tempBool = true;
-                                        for (int z = 0; z < tempTemp3.Count; z++)
+                                        Boolean isNewName = true;
+                                        for (int z = 0; z < itemNames.Count; z++)
                                         {
-                                            if (tempTemp3[z] == tempCategory[k][u])
+                                            if (itemNames[z] == tempCategory[k][u])
                                             {
-                                                tempBool = false;
+                                                isNewName = false;
                                                 break;
                                             }
                                         }
-                                        if (tempBool)
+                                        if (isNewName)
                                         {
-                                            tempTemp3.Add(tempCategory[k][u]);
+                                            itemNames.Add(tempCategory[k][u]);
                                         }
                                     }
                                 }
@@ -324,24 +324,23 @@ namespace Selriren.DRALEDOR.VisualControls
                                 // sets {gain=1, mode=x} and {mode=y} give gain ["1",""] and mode
                                 // ["x","y"].
                                 List<AutoConfigObjectItem> autoConfigObjectItemList = new List<AutoConfigObjectItem>();
-                                List<List<string>> tempValues2 = new List<List<string>>();
-                                for (int u = 0; u < tempTemp3.Count; u++)
+                                for (int u = 0; u < itemNames.Count; u++)
                                 {
                                     List<String> tempAddList = new List<string>();
                                     for (int k = 0; k < tempCategory.Count; k++)
                                     {
-                                        string tempWhatHuh = "";
+                                        string itemValue = "";
                                         for (int z = 0; z < tempCategory[k].Count; z++)
                                         {
-                                            if (tempTemp3[u] == tempCategory[k][z])
+                                            if (itemNames[u] == tempCategory[k][z])
                                             {
-                                                tempWhatHuh = tempItemValues[k][z];
+                                                itemValue = tempItemValues[k][z];
                                                 break;
                                             }
                                         }
-                                        tempAddList.Add(tempWhatHuh);
+                                        tempAddList.Add(itemValue);
                                     }
-                                    AutoConfigObjectItem autoConfigObjectItemTemp = new AutoConfigObjectItem(tempTemp3[u], tempAddList.ToArray());
+                                    AutoConfigObjectItem autoConfigObjectItemTemp = new AutoConfigObjectItem(itemNames[u], tempAddList.ToArray());
                                     autoConfigObjectItemList.Add(autoConfigObjectItemTemp);
                                 }
                                 autoConfigObjectList[j].Items = autoConfigObjectItemList;
@@ -389,8 +388,8 @@ namespace Selriren.DRALEDOR.VisualControls
 
                                 for (int k = 0; k < ((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcSensorBased[i]).m_AcConfigSets.Count; k++)
                                 {
-                                    List<string> tempTemp = new List<string>();
-                                    List<string> tempTemp2 = new List<string>();
+                                    List<string> setItemNames = new List<string>();
+                                    List<string> setItemValues = new List<string>();
 
                                     for (int u = 0; u < (((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcSensorBased[i]).m_AcConfigSets[k]).m_AcSetPairs.Count; u++)
                                     {
@@ -410,54 +409,53 @@ namespace Selriren.DRALEDOR.VisualControls
                                         }
                                         else
                                         {
-                                            tempTemp.Add(tempM);
-                                            tempTemp2.Add(((Selriren.DRALEDOR.DRALEDORRemProtCli.AcConfigSet)((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcSensorBased[i]).m_AcConfigSets[k]).m_AcSetPairs[u].m_AcItemValue.toString());
+                                            setItemNames.Add(tempM);
+                                            setItemValues.Add(((Selriren.DRALEDOR.DRALEDORRemProtCli.AcConfigSet)((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcSensorBased[i]).m_AcConfigSets[k]).m_AcSetPairs[u].m_AcItemValue.toString());
                                         }
                                     }
-                                    tempCategory.Add(tempTemp);
-                                    tempItemValues.Add(tempTemp2);
+                                    tempCategory.Add(setItemNames);
+                                    tempItemValues.Add(setItemValues);
                                 }
 
-                                List<string> tempTemp3 = new List<string>();
+                                List<string> itemNames = new List<string>();
                                 for (int k = 0; k < tempCategory.Count; k++)
                                 {
                                     for (int u = 0; u < tempCategory[k].Count; u++)
                                     {
-                                        Boolean tempBool = true;
-                                        for (int z = 0; z < tempTemp3.Count; z++)
+                                        Boolean isNewName = true;
+                                        for (int z = 0; z < itemNames.Count; z++)
                                         {
-                                            if (tempTemp3[z] == tempCategory[k][u])
+                                            if (itemNames[z] == tempCategory[k][u])
                                             {
-                                                tempBool = false;
+                                                isNewName = false;
                                                 break;
                                             }
                                         }
-                                        if (tempBool)
+                                        if (isNewName)
                                         {
-                                            tempTemp3.Add(tempCategory[k][u]);
+                                            itemNames.Add(tempCategory[k][u]);
                                         }
                                     }
                                 }
 
                                 List<AutoConfigObjectItem> autoConfigObjectItemList = new List<AutoConfigObjectItem>();
-                                List<List<string>> tempValues2 = new List<List<string>>();
-                                for (int u = 0; u < tempTemp3.Count; u++)
+                                for (int u = 0; u < itemNames.Count; u++)
                                 {
                                     List<String> tempAddList = new List<string>();
                                     for (int k = 0; k < tempCategory.Count; k++)
                                     {
-                                        string tempWhatHuh = "";
+                                        string itemValue = "";
                                         for (int z = 0; z < tempCategory[k].Count; z++)
                                         {
-                                            if (tempTemp3[u] == tempCategory[k][z])
+                                            if (itemNames[u] == tempCategory[k][z])
                                             {
-                                                tempWhatHuh = tempItemValues[k][z];
+                                                itemValue = tempItemValues[k][z];
                                                 break;
                                             }
                                         }
-                                        tempAddList.Add(tempWhatHuh);
+                                        tempAddList.Add(itemValue);
                                     }
-                                    AutoConfigObjectItem autoConfigObjectItemTemp = new AutoConfigObjectItem(tempTemp3[u], tempAddList.ToArray());
+                                    AutoConfigObjectItem autoConfigObjectItemTemp = new AutoConfigObjectItem(itemNames[u], tempAddList.ToArray());
                                     autoConfigObjectItemList.Add(autoConfigObjectItemTemp);
                                 }
                                 autoConfigObjectList[j].Items = autoConfigObjectItemList;

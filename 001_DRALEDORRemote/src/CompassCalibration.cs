@@ -394,7 +394,7 @@ namespace DRALEDORRemote
             // The form data carries a single entry, named "navOperationMode". Its value is set
             // below for the direction of the switch.
             data.createData(true);
-            ((XMLObjValue)((InputDataType)data.m_Data[0]).m_Name).setValue("navOperationMode");
+            ((XMLObjValue)data.m_Data[0].m_Name).setValue("navOperationMode");
             int i;
             if (isActive) // Convert from Normal to Calibration Mode
             {
@@ -411,7 +411,7 @@ namespace DRALEDORRemote
                         {
                             Console.WriteLine("Switching from Normal Mode to Calibration Mode");
                             this.remoteConnection.ControllerConfig[i].Value = "Calibration";
-                            ((XMLObjValue)((InputDataType)data.m_Data[0]).m_Value).setValue("Calibration");
+                            ((XMLObjValue)data.m_Data[0].m_Value).setValue("Calibration");
                             this.sendConfigUpdate(data);
                         }
                     }
@@ -429,7 +429,7 @@ namespace DRALEDORRemote
                         {
                             Console.WriteLine("Switching from Calibration Mode to Normal Mode");
                             this.remoteConnection.ControllerConfig[i].Value = "Normal";
-                            ((XMLObjValue)((InputDataType)data.m_Data[0]).m_Value).setValue("Normal");
+                            ((XMLObjValue)data.m_Data[0].m_Value).setValue("Normal");
                             this.sendConfigUpdate(data);
                         }
                     }

@@ -40,13 +40,13 @@ namespace DRALEDORRemote
                     {
                         ConfigSetFile.CsSets configSet = new ConfigSetFile.CsSets();
                         configSet = configCurrent.createCsSets(true);
-                        configSet.m_CsName = ((ConfigSet)tarConfigCurrent.m_CsSets[i]).m_CsName;
-                        for (int j = 0; j < ((ConfigSet)tarConfigCurrent.m_CsSets[i]).m_CsPairs.Count; j++)
+                        configSet.m_CsName = tarConfigCurrent.m_CsSets[i].m_CsName;
+                        for (int j = 0; j < tarConfigCurrent.m_CsSets[i].m_CsPairs.Count; j++)
                         {
                             ConfigSet.CsPairs configPair = new ConfigSet.CsPairs();
                             configPair = configSet.createCsPairs(true);
-                            configPair.m_CsItemConfig = ((CsItemPair)((ConfigSet)tarConfigCurrent.m_CsSets[i]).m_CsPairs[j]).m_CsItemConfig;
-                            configPair.m_CsItemValue = ((CsItemPair)((ConfigSet)tarConfigCurrent.m_CsSets[i]).m_CsPairs[j]).m_CsItemValue;
+                            configPair.m_CsItemConfig = tarConfigCurrent.m_CsSets[i].m_CsPairs[j].m_CsItemConfig;
+                            configPair.m_CsItemValue = tarConfigCurrent.m_CsSets[i].m_CsPairs[j].m_CsItemValue;
                         }
                     }
                 }
@@ -124,17 +124,17 @@ namespace DRALEDORRemote
                 for (int i = 0; i < sigConfigCurrent.m_CsSets.Count; i++)
                 {
                     // Matching is by name, not index, so every set sharing that name is dropped.
-                    if (((ConfigSet)sigConfigCurrent.m_CsSets[i]).m_CsName.toString() != clickedNode)
+                    if (sigConfigCurrent.m_CsSets[i].m_CsName.toString() != clickedNode)
                     {
                         ConfigSetFile.CsSets configSet = new ConfigSetFile.CsSets();
                         configSet = configCurrent.createCsSets(true);
-                        configSet.m_CsName.setValue(((ConfigSet)sigConfigCurrent.m_CsSets[i]).m_CsName.toString());
-                        for (int j = 0; j < ((ConfigSet)sigConfigCurrent.m_CsSets[i]).m_CsPairs.Count; j++)
+                        configSet.m_CsName.setValue(sigConfigCurrent.m_CsSets[i].m_CsName.toString());
+                        for (int j = 0; j < sigConfigCurrent.m_CsSets[i].m_CsPairs.Count; j++)
                         {
                             ConfigSet.CsPairs configPair = new ConfigSet.CsPairs();
                             configPair = configSet.createCsPairs(true);
-                            configPair.m_CsItemConfig.setValue(((CsItemPair)((ConfigSet)sigConfigCurrent.m_CsSets[i]).m_CsPairs[j]).m_CsItemConfig.toString());
-                            configPair.m_CsItemValue.setValue(((CsItemPair)((ConfigSet)sigConfigCurrent.m_CsSets[i]).m_CsPairs[j]).m_CsItemValue.toString());
+                            configPair.m_CsItemConfig.setValue(sigConfigCurrent.m_CsSets[i].m_CsPairs[j].m_CsItemConfig.toString());
+                            configPair.m_CsItemValue.setValue(sigConfigCurrent.m_CsSets[i].m_CsPairs[j].m_CsItemValue.toString());
                         }
                     }
                 }
@@ -146,7 +146,7 @@ namespace DRALEDORRemote
                 sigTreeView.Nodes.Clear();
                 for (int i = 0; i < sigConfigCurrent.m_CsSets.Count; i++)
                 {
-                    sigTreeView.Nodes.Add(((ConfigSet)sigConfigCurrent.m_CsSets[i]).m_CsName.getValue());
+                    sigTreeView.Nodes.Add(sigConfigCurrent.m_CsSets[i].m_CsName.getValue());
                 }
                 // Nodes[0] needs at least one set left. "None" and "RSL" cannot be deleted from
                 // the menu, so they stay.
@@ -262,11 +262,11 @@ namespace DRALEDORRemote
 
             // Only the first pair in the selected signal set whose config name equals itemName is
             // updated. If none matches, nothing is stored.
-            for (int i = 0; i < ((ConfigSet)sigConfigCurrent.m_CsSets[sigTreeView.SelectedNode.Index]).m_CsPairs.Count; i++)
+            for (int i = 0; i < sigConfigCurrent.m_CsSets[sigTreeView.SelectedNode.Index].m_CsPairs.Count; i++)
             {
-                if (((CsItemPair)((ConfigSet)sigConfigCurrent.m_CsSets[sigTreeView.SelectedNode.Index]).m_CsPairs[i]).m_CsItemConfig.getValue() == itemName)
+                if (sigConfigCurrent.m_CsSets[sigTreeView.SelectedNode.Index].m_CsPairs[i].m_CsItemConfig.getValue() == itemName)
                 {
-                    ((CsItemPair)((ConfigSet)sigConfigCurrent.m_CsSets[sigTreeView.SelectedNode.Index]).m_CsPairs[i]).m_CsItemValue.setValue(itemValue);
+                    sigConfigCurrent.m_CsSets[sigTreeView.SelectedNode.Index].m_CsPairs[i].m_CsItemValue.setValue(itemValue);
                     break;
                 }
             }

@@ -95,8 +95,8 @@ namespace DRALEDORRemote
             for(int i = 0; i < configNames.Length-1; i++)
             {
                 sendData.createData(true);
-                (((InputDataType)sendData.m_Data[i]).m_Name as XMLObjValue).setValue(configNames[i]);
-                (((InputDataType)sendData.m_Data[i]).m_Value as XMLObjValue).setValue(configValues[i]);
+                sendData.m_Data[i].m_Name.setValue(configNames[i]);
+                sendData.m_Data[i].m_Value.setValue(configValues[i]);
             }
             remoteConnection.configSaveCheck = true;
             System.Threading.Thread.Sleep(1000);
@@ -302,13 +302,13 @@ namespace DRALEDORRemote
                             {
                                 ConfigSetFile.CsSets tarConfigSubNew = new ConfigSetFile.CsSets();
                                 tarConfigSubNew = tarConfigNew.createCsSets(true);
-                                (tarConfigSubNew.m_CsName as XMLObjValue).setValue(csSetNameList[i].ToString());
+                                tarConfigSubNew.m_CsName.setValue(csSetNameList[i].ToString());
                                 for (int j = 0; j < csItemConfig[i].Count; j++)
                                 {
                                     ConfigSet.CsPairs csConfigSubNew = new ConfigSet.CsPairs();
                                     csConfigSubNew = tarConfigSubNew.createCsPairs(true);
-                                    (csConfigSubNew.m_CsItemConfig as XMLObjValue).setValue(csItemConfig[i][j].ToString());
-                                    (csConfigSubNew.m_CsItemValue as XMLObjValue).setValue(csItemValue[i][j].ToString());
+                                    csConfigSubNew.m_CsItemConfig.setValue(csItemConfig[i][j].ToString());
+                                    csConfigSubNew.m_CsItemValue.setValue(csItemValue[i][j].ToString());
                                 }
                             }
 
@@ -347,13 +347,13 @@ namespace DRALEDORRemote
                             //Add the current config file profiles to the OW profile.
                             ConfigSetFile.CsSets tarConfigSubNew = new ConfigSetFile.CsSets();
                             tarConfigSubNew = tarConfigNew.createCsSets(true);
-                            tarConfigSubNew.m_CsName = (tarConfigCurrent.m_CsSets[i] as ConfigSet).m_CsName;
-                            for (int j = 0; j < (tarConfigCurrent.m_CsSets[i] as ConfigSet).m_CsPairs.Count; j++)
+                            tarConfigSubNew.m_CsName = tarConfigCurrent.m_CsSets[i].m_CsName;
+                            for (int j = 0; j < tarConfigCurrent.m_CsSets[i].m_CsPairs.Count; j++)
                             {
                                 ConfigSet.CsPairs csConfigSubNew = new ConfigSet.CsPairs();
                                 csConfigSubNew = tarConfigSubNew.createCsPairs(true);
-                                csConfigSubNew.m_CsItemConfig = ((tarConfigCurrent.m_CsSets[i] as ConfigSet).m_CsPairs[j] as CsItemPair).m_CsItemConfig;
-                                csConfigSubNew.m_CsItemValue = ((tarConfigCurrent.m_CsSets[i] as ConfigSet).m_CsPairs[j] as CsItemPair).m_CsItemValue;
+                                csConfigSubNew.m_CsItemConfig = (tarConfigCurrent.m_CsSets[i].m_CsPairs[j] as CsItemPair).m_CsItemConfig;
+                                csConfigSubNew.m_CsItemValue = (tarConfigCurrent.m_CsSets[i].m_CsPairs[j] as CsItemPair).m_CsItemValue;
                             }
                         }
 
@@ -422,7 +422,7 @@ namespace DRALEDORRemote
                             unique = true;
                             for (int j = 0; j < tarConfigCurrent.m_CsSets.Count; j++)
                             {
-                                if (String.Equals(csSetNameList[i].ToString(), ((tarConfigCurrent.m_CsSets[j] as ConfigSet).m_CsName as XMLObjValue).toString(), StringComparison.OrdinalIgnoreCase))
+                                if (String.Equals(csSetNameList[i].ToString(), tarConfigCurrent.m_CsSets[j].m_CsName.toString(), StringComparison.OrdinalIgnoreCase))
                                 {
                                     unique = false;
                                     duplicatePlaceholder.Add(csSetNameList[i].ToString());
@@ -433,13 +433,13 @@ namespace DRALEDORRemote
                             {
                                 ConfigSetFile.CsSets tarConfigSubNew = new ConfigSetFile.CsSets();
                                 tarConfigSubNew = tarConfigNew.createCsSets(true);
-                                (tarConfigSubNew.m_CsName as XMLObjValue).setValue(csSetNameList[i].ToString());
+                                tarConfigSubNew.m_CsName.setValue(csSetNameList[i].ToString());
                                 for (int j = 0; j < csItemConfig[i].Count; j++)
                                 {
                                     ConfigSet.CsPairs csConfigSubNew = new ConfigSet.CsPairs();
                                     csConfigSubNew = tarConfigSubNew.createCsPairs(true);
-                                    (csConfigSubNew.m_CsItemConfig as XMLObjValue).setValue(csItemConfig[i][j].ToString());
-                                    (csConfigSubNew.m_CsItemValue as XMLObjValue).setValue(csItemValue[i][j].ToString());
+                                    csConfigSubNew.m_CsItemConfig.setValue(csItemConfig[i][j].ToString());
+                                    csConfigSubNew.m_CsItemValue.setValue(csItemValue[i][j].ToString());
                                 }
                             }
                         }
@@ -491,10 +491,10 @@ namespace DRALEDORRemote
                     string stringToSave = "<config.set.file>";
                     for (int i = 0; i < tarConfigCurrent.m_CsSets.Count; i++)
                     {
-                        stringToSave = stringToSave + "<cs.sets  cs.name=\"" + (tarConfigCurrent.m_CsSets[i] as ConfigSet).m_CsName.getValue() + "\">";
-                        for (int j = 0; j < (tarConfigCurrent.m_CsSets[i] as ConfigSet).m_CsPairs.Count; j++)
+                        stringToSave = stringToSave + "<cs.sets  cs.name=\"" + tarConfigCurrent.m_CsSets[i].m_CsName.getValue() + "\">";
+                        for (int j = 0; j < tarConfigCurrent.m_CsSets[i].m_CsPairs.Count; j++)
                         {
-                            stringToSave = stringToSave + "<cs.pairs cs.item.config=\"" + ((tarConfigCurrent.m_CsSets[i] as ConfigSet).m_CsPairs[j] as CsItemPair).m_CsItemConfig.getValue() + "\" cs.item.value=\"" + ((tarConfigCurrent.m_CsSets[i] as ConfigSet).m_CsPairs[j] as CsItemPair).m_CsItemValue.getValue() + "\"/>";
+                            stringToSave = stringToSave + "<cs.pairs cs.item.config=\"" + (tarConfigCurrent.m_CsSets[i].m_CsPairs[j] as CsItemPair).m_CsItemConfig.getValue() + "\" cs.item.value=\"" + (tarConfigCurrent.m_CsSets[i].m_CsPairs[j] as CsItemPair).m_CsItemValue.getValue() + "\"/>";
                         }
                         stringToSave = stringToSave + "</cs.sets>";
                     }
@@ -518,12 +518,12 @@ namespace DRALEDORRemote
                     string stringToSave = "<config.set.file>";
                     for (int i = 0; i < tarConfigCurrent.m_CsSets.Count; i++)
                     {
-                        if (((tarConfigCurrent.m_CsSets[i] as ConfigSet).m_CsName as XMLObjValue).toString() == profileSelection.SelectedItem.ToString())
+                        if (tarConfigCurrent.m_CsSets[i].m_CsName.toString() == profileSelection.SelectedItem.ToString())
                         {
-                            stringToSave = stringToSave + "<cs.sets  cs.name=\"" + (tarConfigCurrent.m_CsSets[i] as ConfigSet).m_CsName.getValue() + "\">";
-                            for (int j = 0; j < (tarConfigCurrent.m_CsSets[i] as ConfigSet).m_CsPairs.Count; j++)
+                            stringToSave = stringToSave + "<cs.sets  cs.name=\"" + tarConfigCurrent.m_CsSets[i].m_CsName.getValue() + "\">";
+                            for (int j = 0; j < tarConfigCurrent.m_CsSets[i].m_CsPairs.Count; j++)
                             {
-                                stringToSave = stringToSave + "<cs.pairs cs.item.config=\"" + ((tarConfigCurrent.m_CsSets[i] as ConfigSet).m_CsPairs[j] as CsItemPair).m_CsItemConfig.getValue() + "\" cs.item.value=\"" + ((tarConfigCurrent.m_CsSets[i] as ConfigSet).m_CsPairs[j] as CsItemPair).m_CsItemValue.getValue() + "\"/>";
+                                stringToSave = stringToSave + "<cs.pairs cs.item.config=\"" + (tarConfigCurrent.m_CsSets[i].m_CsPairs[j] as CsItemPair).m_CsItemConfig.getValue() + "\" cs.item.value=\"" + (tarConfigCurrent.m_CsSets[i].m_CsPairs[j] as CsItemPair).m_CsItemValue.getValue() + "\"/>";
                             }
                             stringToSave = stringToSave + "</cs.sets>";
                             break;
@@ -616,13 +616,13 @@ namespace DRALEDORRemote
                         {
                             ConfigSetFile.CsSets tarConfigSubNew = new ConfigSetFile.CsSets();
                             tarConfigSubNew = tarConfigNew.createCsSets(true);
-                            (tarConfigSubNew.m_CsName as XMLObjValue).setValue(csSetNameList[i].ToString());
+                            tarConfigSubNew.m_CsName.setValue(csSetNameList[i].ToString());
                             for (int j = 0; j < csItemConfig[i].Count; j++)
                             {
                                 ConfigSet.CsPairs csConfigSubNew = new ConfigSet.CsPairs();
                                 csConfigSubNew = tarConfigSubNew.createCsPairs(true);
-                                (csConfigSubNew.m_CsItemConfig as XMLObjValue).setValue(csItemConfig[i][j].ToString());
-                                (csConfigSubNew.m_CsItemValue as XMLObjValue).setValue(csItemValue[i][j].ToString());
+                                csConfigSubNew.m_CsItemConfig.setValue(csItemConfig[i][j].ToString());
+                                csConfigSubNew.m_CsItemValue.setValue(csItemValue[i][j].ToString());
                             }
                         }
 
@@ -657,10 +657,10 @@ namespace DRALEDORRemote
                 string stringToSave = "<config.set.file >";
                 for (int i = 0; i < sigConfigCurrent.m_CsSets.Count; i++)
                 {
-                    stringToSave = stringToSave + "<cs.sets  cs.name=\"" + (sigConfigCurrent.m_CsSets[i] as ConfigSet).m_CsName.getValue() + "\">";
-                    for (int j = 0; j < (sigConfigCurrent.m_CsSets[i] as ConfigSet).m_CsPairs.Count; j++)
+                    stringToSave = stringToSave + "<cs.sets  cs.name=\"" + sigConfigCurrent.m_CsSets[i].m_CsName.getValue() + "\">";
+                    for (int j = 0; j < sigConfigCurrent.m_CsSets[i].m_CsPairs.Count; j++)
                     {
-                        stringToSave = stringToSave + "<cs.pairs cs.item.config=\"" + ((sigConfigCurrent.m_CsSets[i] as ConfigSet).m_CsPairs[j] as CsItemPair).m_CsItemConfig.getValue() + "\" cs.item.value=\"" + ((sigConfigCurrent.m_CsSets[i] as ConfigSet).m_CsPairs[j] as CsItemPair).m_CsItemValue.getValue() + "\"/>";
+                        stringToSave = stringToSave + "<cs.pairs cs.item.config=\"" + (sigConfigCurrent.m_CsSets[i].m_CsPairs[j] as CsItemPair).m_CsItemConfig.getValue() + "\" cs.item.value=\"" + (sigConfigCurrent.m_CsSets[i].m_CsPairs[j] as CsItemPair).m_CsItemValue.getValue() + "\"/>";
                     }
                     stringToSave = stringToSave + "</cs.sets>";
                 }

@@ -282,27 +282,27 @@ namespace DRALEDORRemote
                         // rewritten.
                         for (int i = 0; i < currentCSF.m_CsSets.Count; i++)
                         {
-                            for (int j = 0; j < (currentCSF.m_CsSets[i] as ConfigSet).m_CsPairs.Count; j++)
+                            for (int j = 0; j < currentCSF.m_CsSets[i].m_CsPairs.Count; j++)
                             {
-                                if ((currentCSF.m_CsSets[i] as ConfigSet).m_CsPairs[j].m_CsItemConfig.getValue() == "SatTLENoradID")
+                                if (currentCSF.m_CsSets[i].m_CsPairs[j].m_CsItemConfig.getValue() == "SatTLENoradID")
                                 {
-                                    string satCatalog = (currentCSF.m_CsSets[i] as ConfigSet).m_CsPairs[j].m_CsItemValue.getValue();
+                                    string satCatalog = currentCSF.m_CsSets[i].m_CsPairs[j].m_CsItemValue.getValue();
                                     for (int k = 0; k < satListData.Count; k++)
                                     {
                                         if (satListData[k].ID == satCatalog)
                                         {
                                             TLE1Found = false;
                                             TLE2Found = false;
-                                            for (int l = 0; l < (currentCSF.m_CsSets[i] as ConfigSet).m_CsPairs.Count; l++)
+                                            for (int l = 0; l < currentCSF.m_CsSets[i].m_CsPairs.Count; l++)
                                             {
-                                                if ((currentCSF.m_CsSets[i] as ConfigSet).m_CsPairs[l].m_CsItemConfig.getValue() == "SatTLELine1")
+                                                if (currentCSF.m_CsSets[i].m_CsPairs[l].m_CsItemConfig.getValue() == "SatTLELine1")
                                                 {
-                                                    (currentCSF.m_CsSets[i] as ConfigSet).m_CsPairs[l].m_CsItemValue.setValue(satListData[k].TLE1);
+                                                    currentCSF.m_CsSets[i].m_CsPairs[l].m_CsItemValue.setValue(satListData[k].TLE1);
                                                     TLE1Found = true;
                                                 }
-                                                if ((currentCSF.m_CsSets[i] as ConfigSet).m_CsPairs[l].m_CsItemConfig.getValue() == "SatTLELine2")
+                                                if (currentCSF.m_CsSets[i].m_CsPairs[l].m_CsItemConfig.getValue() == "SatTLELine2")
                                                 {
-                                                    (currentCSF.m_CsSets[i] as ConfigSet).m_CsPairs[l].m_CsItemValue.setValue(satListData[k].TLE2);
+                                                    currentCSF.m_CsSets[i].m_CsPairs[l].m_CsItemValue.setValue(satListData[k].TLE2);
                                                     TLE2Found = true;
                                                 }
                                                 if (TLE1Found && TLE2Found)
@@ -696,16 +696,16 @@ namespace DRALEDORRemote
                     for (int i = 0; i < currentCSF.m_CsSets.Count; i++)
                     {
 
-                        for (int j = 0; j < (currentCSF.m_CsSets[i] as ConfigSet).m_CsPairs.Count; j++)
+                        for (int j = 0; j < currentCSF.m_CsSets[i].m_CsPairs.Count; j++)
                         {
-                            if ((currentCSF.m_CsSets[i] as ConfigSet).m_CsPairs[j].m_CsItemConfig.getValue() == "SatTLENoradID")
+                            if (currentCSF.m_CsSets[i].m_CsPairs[j].m_CsItemConfig.getValue() == "SatTLENoradID")
                             {
                                 columns = new List<int>();
                                 columns.Add(i);
                                 int noradID;
                                 // Collects [set index, NORAD id] from the first SatTLENoradID pair
                                 // of each profile. An id that does not parse is stored as 0.
-                                Int32.TryParse((currentCSF.m_CsSets[i] as ConfigSet).m_CsPairs[j].m_CsItemValue.toString(), out noradID);
+                                Int32.TryParse(currentCSF.m_CsSets[i].m_CsPairs[j].m_CsItemValue.toString(), out noradID);
                                 columns.Add(noradID);
                                 TLESetLocation.Add(columns);
                                 break;
@@ -726,16 +726,16 @@ namespace DRALEDORRemote
                             {
                                 bool TLE1Found = false;
                                 bool TLE2Found = false;
-                                for (int k = 0; k < (currentCSF.m_CsSets[TLESetLocation[j][0]] as ConfigSet).m_CsPairs.Count; k++)
+                                for (int k = 0; k < currentCSF.m_CsSets[TLESetLocation[j][0]].m_CsPairs.Count; k++)
                                 {
-                                    if ((currentCSF.m_CsSets[TLESetLocation[j][0]] as ConfigSet).m_CsPairs[k].m_CsItemConfig.getValue() == "SatTLELine1")
+                                    if (currentCSF.m_CsSets[TLESetLocation[j][0]].m_CsPairs[k].m_CsItemConfig.getValue() == "SatTLELine1")
                                     {
-                                        (currentCSF.m_CsSets[TLESetLocation[j][0]] as ConfigSet).m_CsPairs[k].m_CsItemValue.setValue(satListData[i].TLE1);
+                                        currentCSF.m_CsSets[TLESetLocation[j][0]].m_CsPairs[k].m_CsItemValue.setValue(satListData[i].TLE1);
                                         TLE1Found = true;
                                     }
-                                    if ((currentCSF.m_CsSets[TLESetLocation[j][0]] as ConfigSet).m_CsPairs[k].m_CsItemConfig.getValue() == "SatTLELine2")
+                                    if (currentCSF.m_CsSets[TLESetLocation[j][0]].m_CsPairs[k].m_CsItemConfig.getValue() == "SatTLELine2")
                                     {
-                                        (currentCSF.m_CsSets[TLESetLocation[j][0]] as ConfigSet).m_CsPairs[k].m_CsItemValue.setValue(satListData[i].TLE2);
+                                        currentCSF.m_CsSets[TLESetLocation[j][0]].m_CsPairs[k].m_CsItemValue.setValue(satListData[i].TLE2);
                                         TLE2Found = true;
                                     }
                                     if (TLE1Found && TLE2Found)

@@ -139,8 +139,8 @@ namespace DRALEDORRemote {
       // Each createData(true) call adds one entry, so the index used below must equal the number
       // of calls made before it.
       data.createData (true);
-      ((InputDataType)data.m_Data[0]).m_Name.setValue (polConfig);
-      ((InputDataType)data.m_Data[0]).m_Value.setValue (newValue.ToString());
+      data.m_Data[0].m_Name.setValue (polConfig);
+      data.m_Data[0].m_Value.setValue (newValue.ToString());
       remoteConnection.SendConfigUpdate (data);
     }
 
@@ -150,8 +150,8 @@ namespace DRALEDORRemote {
       newValue = newValue + Math.Truncate(100 * stepSize.Value)/100;
       FormDataType data = new FormDataType ();
       data.createData (true);
-      ((InputDataType)data.m_Data[0]).m_Name.setValue (polConfig);
-      ((InputDataType)data.m_Data[0]).m_Value.setValue (newValue.ToString());
+      data.m_Data[0].m_Name.setValue (polConfig);
+      data.m_Data[0].m_Value.setValue (newValue.ToString());
       remoteConnection.SendConfigUpdate (data);
     }
 
@@ -161,8 +161,8 @@ namespace DRALEDORRemote {
       newValue = newValue - Math.Truncate(100 * stepSize.Value)/100;
       FormDataType data = new FormDataType ();
       data.createData (true);
-      ((InputDataType)data.m_Data[0]).m_Name.setValue (elConfig);
-      ((InputDataType)data.m_Data[0]).m_Value.setValue (newValue.ToString());
+      data.m_Data[0].m_Name.setValue (elConfig);
+      data.m_Data[0].m_Value.setValue (newValue.ToString());
       remoteConnection.SendConfigUpdate (data);
     }
 
@@ -172,8 +172,8 @@ namespace DRALEDORRemote {
       newValue = newValue + Math.Truncate(100 * stepSize.Value)/100;
       FormDataType data = new FormDataType ();
       data.createData (true);
-      ((InputDataType)data.m_Data[0]).m_Name.setValue (elConfig);
-      ((InputDataType)data.m_Data[0]).m_Value.setValue (newValue.ToString());
+      data.m_Data[0].m_Name.setValue (elConfig);
+      data.m_Data[0].m_Value.setValue (newValue.ToString());
       remoteConnection.SendConfigUpdate (data);
     }
 
@@ -183,8 +183,8 @@ namespace DRALEDORRemote {
       newValue = newValue - Math.Truncate(100 * stepSize.Value)/100;
       FormDataType data = new FormDataType ();
       data.createData (true);
-      ((InputDataType)data.m_Data[0]).m_Name.setValue (azConfig);
-      ((InputDataType)data.m_Data[0]).m_Value.setValue (newValue.ToString());
+      data.m_Data[0].m_Name.setValue (azConfig);
+      data.m_Data[0].m_Value.setValue (newValue.ToString());
       remoteConnection.SendConfigUpdate (data);
     }
 
@@ -194,8 +194,8 @@ namespace DRALEDORRemote {
       newValue = newValue + Math.Truncate(100 * stepSize.Value)/100;
       FormDataType data = new FormDataType ();
       data.createData (true);
-      ((InputDataType)data.m_Data[0]).m_Name.setValue (azConfig);
-      ((InputDataType)data.m_Data[0]).m_Value.setValue (newValue.ToString());
+      data.m_Data[0].m_Name.setValue (azConfig);
+      data.m_Data[0].m_Value.setValue (newValue.ToString());
       remoteConnection.SendConfigUpdate (data);
     }
 
@@ -206,38 +206,38 @@ namespace DRALEDORRemote {
       if (result == DialogResult.Yes) {
         FormDataType data = new FormDataType ();
         data.createData (true);
-        ((InputDataType)data.m_Data[0]).m_Name.setValue (azConfig);
-        ((InputDataType)data.m_Data[0]).m_Value.setValue ("0");
+        data.m_Data[0].m_Name.setValue (azConfig);
+        data.m_Data[0].m_Value.setValue ("0");
         // This is the second createData call, so its entry is m_Data[1], and the third call's
         // entry is m_Data[2].
         data.createData (true);
-        ((InputDataType)data.m_Data[1]).m_Name.setValue (elConfig);
-        ((InputDataType)data.m_Data[1]).m_Value.setValue ("0");
+        data.m_Data[1].m_Name.setValue (elConfig);
+        data.m_Data[1].m_Value.setValue ("0");
         data.createData (true);
-        ((InputDataType)data.m_Data[2]).m_Name.setValue (polConfig);
-        ((InputDataType)data.m_Data[2]).m_Value.setValue ("0");
+        data.m_Data[2].m_Name.setValue (polConfig);
+        data.m_Data[2].m_Value.setValue ("0");
         remoteConnection.SendConfigUpdate (data);
 
         // Only the set whose name matches curconfigset is edited. Names are compared with ordinal,
         // case-sensitive equality. If no set matches, the file is still saved unchanged.
         for (int i=0;i<localConfigSet.m_CsSets.Count;i++) {
-          if (((ConfigSet)localConfigSet.m_CsSets[i]).m_CsName.getValue () == currentConfigSet.Value.ToString ()) {
+          if (localConfigSet.m_CsSets[i].m_CsName.getValue () == currentConfigSet.Value.ToString ()) {
             bool azDone = false;
             bool elDone = false;
             bool polDone = false;
             // Stops scanning once all three offsets are written. An offset with no pair in the set
             // is not stored.
-            for (int j=0;j<((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs.Count;j++) {
-              if (((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemConfig.getValue () == azConfig) {
-                ((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemValue.setValue ("0");
+            for (int j=0;j<localConfigSet.m_CsSets[i].m_CsPairs.Count;j++) {
+              if (localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemConfig.getValue () == azConfig) {
+                localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemValue.setValue ("0");
                 azDone = true;
               }
-              if (((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemConfig.getValue () == elConfig) {
-                ((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemValue.setValue ("0");
+              if (localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemConfig.getValue () == elConfig) {
+                localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemValue.setValue ("0");
                 elDone = true;
               }
-              if (((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemConfig.getValue () == polConfig) {
-                ((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemValue.setValue ("0");
+              if (localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemConfig.getValue () == polConfig) {
+                localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemValue.setValue ("0");
                 polDone = true;
               }
               if (azDone && elDone && polDone) {
@@ -265,32 +265,32 @@ namespace DRALEDORRemote {
       if (result == DialogResult.Yes) {
         FormDataType data = new FormDataType ();
         data.createData (true);
-        ((InputDataType)data.m_Data[0]).m_Name.setValue(azConfig);
-        ((InputDataType)data.m_Data[0]).m_Value.setValue(originalAzimuth.ToString ());
+        data.m_Data[0].m_Name.setValue(azConfig);
+        data.m_Data[0].m_Value.setValue(originalAzimuth.ToString ());
         data.createData (true);
-        ((InputDataType)data.m_Data[1]).m_Name.setValue(elConfig);
-        ((InputDataType)data.m_Data[1]).m_Value.setValue(originalElevation.ToString ());
+        data.m_Data[1].m_Name.setValue(elConfig);
+        data.m_Data[1].m_Value.setValue(originalElevation.ToString ());
         data.createData (true);
-        ((InputDataType)data.m_Data[2]).m_Name.setValue(polConfig);
-        ((InputDataType)data.m_Data[2]).m_Value.setValue(originalPolarization.ToString ());
+        data.m_Data[2].m_Name.setValue(polConfig);
+        data.m_Data[2].m_Value.setValue(originalPolarization.ToString ());
         remoteConnection.SendConfigUpdate (data);
 
         for (int i=0;i<localConfigSet.m_CsSets.Count;i++) {
-          if (((ConfigSet)localConfigSet.m_CsSets[i]).m_CsName.getValue () == currentConfigSet.Value.ToString ()) {
+          if (localConfigSet.m_CsSets[i].m_CsName.getValue () == currentConfigSet.Value.ToString ()) {
             bool azDone = false;
             bool elDone = false;
             bool polDone = false;
-            for (int j=0;j<((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs.Count;j++) {
-              if (((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemConfig.getValue () == azConfig) {
-                ((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemValue.setValue (originalAzimuth.ToString ());
+            for (int j=0;j<localConfigSet.m_CsSets[i].m_CsPairs.Count;j++) {
+              if (localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemConfig.getValue () == azConfig) {
+                localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemValue.setValue (originalAzimuth.ToString ());
                 azDone = true;
               }
-              if (((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemConfig.getValue () == elConfig) {
-                ((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemValue.setValue (originalElevation.ToString ());
+              if (localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemConfig.getValue () == elConfig) {
+                localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemValue.setValue (originalElevation.ToString ());
                 elDone = true;
               }
-              if (((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemConfig.getValue () == polConfig) {
-                ((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemValue.setValue (originalPolarization.ToString ());
+              if (localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemConfig.getValue () == polConfig) {
+                localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemValue.setValue (originalPolarization.ToString ());
                 polDone = true;
               }
               if (azDone && elDone && polDone) {
@@ -316,21 +316,21 @@ namespace DRALEDORRemote {
         "and close this window.  Are you sure you wish to proceed?", "Please Confirm", MessageBoxButtons.YesNo);
       if (result == DialogResult.Yes) {
         for (int i=0;i<localConfigSet.m_CsSets.Count;i++) {
-          if (((ConfigSet)localConfigSet.m_CsSets[i]).m_CsName.getValue () == currentConfigSet.Value.ToString ()) {
+          if (localConfigSet.m_CsSets[i].m_CsName.getValue () == currentConfigSet.Value.ToString ()) {
             bool azDone = false;
             bool elDone = false;
             bool polDone = false;
-            for (int j=0;j<((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs.Count;j++) {
-              if (((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemConfig.getValue () == azConfig) {
-                ((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemValue.setValue (TLEAzOffset.Value.ToString ());
+            for (int j=0;j<localConfigSet.m_CsSets[i].m_CsPairs.Count;j++) {
+              if (localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemConfig.getValue () == azConfig) {
+                localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemValue.setValue (TLEAzOffset.Value.ToString ());
                 azDone = true;
               }
-              if (((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemConfig.getValue () == elConfig) {
-                ((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemValue.setValue (TLEElOffset.Value.ToString ());
+              if (localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemConfig.getValue () == elConfig) {
+                localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemValue.setValue (TLEElOffset.Value.ToString ());
                 elDone = true;
               }
-              if (((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemConfig.getValue () == polConfig) {
-                ((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemValue.setValue (TLEPolOffset.Value.ToString ());
+              if (localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemConfig.getValue () == polConfig) {
+                localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemValue.setValue (TLEPolOffset.Value.ToString ());
                 polDone = true;
               }
               if (azDone && elDone && polDone) {
@@ -364,7 +364,7 @@ namespace DRALEDORRemote {
       ConfigSetFile returnSet = new ConfigSetFile ();
       for (int i = 0; i < setFile.m_CsSets.Count ();i++) {
         ConfigSetFile.CsSets set = new ConfigSetFile.CsSets ();
-        set.m_CsName.setValue (((ConfigSet)setFile.m_CsSets [i]).m_CsName.getValue ());
+        set.m_CsName.setValue (setFile.m_CsSets [i].m_CsName.getValue ());
         // Pairs come out in ControllerConfig order, whatever order the received set used.
         for (int k = 0; k < remoteConnection.ControllerConfig.Count; k++) {
           if (remoteConnection.ControllerConfig [k].Category == category) {
@@ -379,11 +379,11 @@ namespace DRALEDORRemote {
         returnSet.AddChild (set);
         returnSet.m_CsSets.Add (set);
 
-        for (int j = 0; j < ((ConfigSet)setFile.m_CsSets [i]).m_CsPairs.Count; j++) {
-          for (int l = 0; l < ((ConfigSet)returnSet.m_CsSets [i]).m_CsPairs.Count; l++) {
-            if (((CsItemPair)((ConfigSet)setFile.m_CsSets [i]).m_CsPairs [j]).m_CsItemConfig.getValue () == ((CsItemPair)((ConfigSet)returnSet.m_CsSets [i]).m_CsPairs [l]).m_CsItemConfig.getValue ()) {
-              ((CsItemPair)((ConfigSet)returnSet.m_CsSets [i]).m_CsPairs [l]).m_CsItemValue.setValue (
-                ((CsItemPair)((ConfigSet)setFile.m_CsSets [i]).m_CsPairs [j]).m_CsItemValue.getValue ()
+        for (int j = 0; j < setFile.m_CsSets [i].m_CsPairs.Count; j++) {
+          for (int l = 0; l < returnSet.m_CsSets [i].m_CsPairs.Count; l++) {
+            if (setFile.m_CsSets [i].m_CsPairs [j].m_CsItemConfig.getValue () == returnSet.m_CsSets [i].m_CsPairs [l].m_CsItemConfig.getValue ()) {
+              returnSet.m_CsSets [i].m_CsPairs [l].m_CsItemValue.setValue (
+                setFile.m_CsSets [i].m_CsPairs [j].m_CsItemValue.getValue ()
               );
               // Each received pair updates at most one output pair. If the received set names an
               // item twice, the later value wins.
@@ -474,32 +474,32 @@ namespace DRALEDORRemote {
           if (result == DialogResult.Yes) {
             FormDataType data = new FormDataType ();
             data.createData (true);
-            ((InputDataType)data.m_Data[0]).m_Name.setValue(azConfig);
-            ((InputDataType)data.m_Data[0]).m_Value.setValue(originalAzimuth.ToString ());
+            data.m_Data[0].m_Name.setValue(azConfig);
+            data.m_Data[0].m_Value.setValue(originalAzimuth.ToString ());
             data.createData (true);
-            ((InputDataType)data.m_Data[1]).m_Name.setValue(elConfig);
-            ((InputDataType)data.m_Data[1]).m_Value.setValue(originalElevation.ToString ());
+            data.m_Data[1].m_Name.setValue(elConfig);
+            data.m_Data[1].m_Value.setValue(originalElevation.ToString ());
             data.createData (true);
-            ((InputDataType)data.m_Data[2]).m_Name.setValue(polConfig);
-            ((InputDataType)data.m_Data[2]).m_Value.setValue(originalPolarization.ToString ());
+            data.m_Data[2].m_Name.setValue(polConfig);
+            data.m_Data[2].m_Value.setValue(originalPolarization.ToString ());
             remoteConnection.SendConfigUpdate (data);
 
             for (int i=0;i<localConfigSet.m_CsSets.Count;i++) {
-              if (((ConfigSet)localConfigSet.m_CsSets[i]).m_CsName.getValue () == currentConfigSet.Value.ToString ()) {
+              if (localConfigSet.m_CsSets[i].m_CsName.getValue () == currentConfigSet.Value.ToString ()) {
                 bool azDone = false;
                 bool elDone = false;
                 bool polDone = false;
-                for (int j=0;j<((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs.Count;j++) {
-                  if (((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemConfig.getValue () == azConfig) {
-                    ((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemValue.setValue (originalAzimuth.ToString ());
+                for (int j=0;j<localConfigSet.m_CsSets[i].m_CsPairs.Count;j++) {
+                  if (localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemConfig.getValue () == azConfig) {
+                    localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemValue.setValue (originalAzimuth.ToString ());
                     azDone = true;
                   }
-                  if (((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemConfig.getValue () == elConfig) {
-                    ((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemValue.setValue (originalElevation.ToString ());
+                  if (localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemConfig.getValue () == elConfig) {
+                    localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemValue.setValue (originalElevation.ToString ());
                     elDone = true;
                   }
-                  if (((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemConfig.getValue () == polConfig) {
-                    ((CsItemPair)((ConfigSet)localConfigSet.m_CsSets[i]).m_CsPairs[j]).m_CsItemValue.setValue (originalPolarization.ToString ());
+                  if (localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemConfig.getValue () == polConfig) {
+                    localConfigSet.m_CsSets[i].m_CsPairs[j].m_CsItemValue.setValue (originalPolarization.ToString ());
                     polDone = true;
                   }
                   if (azDone && elDone && polDone) {

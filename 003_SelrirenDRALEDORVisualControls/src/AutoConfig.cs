@@ -231,7 +231,7 @@ namespace Selriren.DRALEDOR.VisualControls
                         // Targets arrive under the controller's ItemName and are stored under the
                         // display Name, which is the key used by autoConfigObjectList and the
                         // grid.
-                        if (((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcConfigBased[i]).m_AcTargetName.toString() ==
+                        if (autoConfig.m_AutoConfigFile.m_AcConfigBased[i].m_AcTargetName.toString() ==
                             remoteConnection.ControllerConfig[j].ItemName)
                         {
                             tempManager = remoteConnection.ControllerConfig[j].Name;
@@ -243,7 +243,7 @@ namespace Selriren.DRALEDOR.VisualControls
                     // and that target is skipped.
                     if (tempManager == "")
                     {
-                        returnItemConfig.Add(((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcConfigBased[i]).m_AcTargetName.toString());
+                        returnItemConfig.Add(autoConfig.m_AutoConfigFile.m_AcConfigBased[i].m_AcTargetName.toString());
                     }
                     else
                     {
@@ -252,9 +252,9 @@ namespace Selriren.DRALEDOR.VisualControls
                             if (tempManager == autoConfigObjectList[j].Name.ToString())
                             {
                                 List<string> tempValues = new List<string>();
-                                for (int k = 0; k < ((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcConfigBased[i]).m_AcConfigSets.Count; k++)
+                                for (int k = 0; k < autoConfig.m_AutoConfigFile.m_AcConfigBased[i].m_AcConfigSets.Count; k++)
                                 {
-                                    tempValues.Add((((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcConfigBased[i]).m_AcConfigSets[k]).m_AcTargetValue.toString());
+                                    tempValues.Add(autoConfig.m_AutoConfigFile.m_AcConfigBased[i].m_AcConfigSets[k].m_AcTargetValue.toString());
                                 }
                                 // There is one target value per config set, in reply order. These
                                 // become the grid's header columns.
@@ -263,17 +263,17 @@ namespace Selriren.DRALEDOR.VisualControls
                                 List<List<string>> tempCategory = new List<List<string>>();
                                 List<List<string>> tempItemValues = new List<List<string>>();
 
-                                for (int k = 0; k < ((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcConfigBased[i]).m_AcConfigSets.Count; k++)
+                                for (int k = 0; k < autoConfig.m_AutoConfigFile.m_AcConfigBased[i].m_AcConfigSets.Count; k++)
                                 {
                                     List<string> setItemNames = new List<string>();
                                     List<string> setItemValues = new List<string>();
 
-                                    for (int u = 0; u < (((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcConfigBased[i]).m_AcConfigSets[k]).m_AcSetPairs.Count; u++)
+                                    for (int u = 0; u < autoConfig.m_AutoConfigFile.m_AcConfigBased[i].m_AcConfigSets[k].m_AcSetPairs.Count; u++)
                                     {
                                         String tempM = "";
                                         for (int z = 0; z < remoteConnection.ControllerConfig.Count; z++)
                                         {
-                                            if (((Selriren.DRALEDOR.DRALEDORRemProtCli.AcConfigSet)((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcConfigBased[i]).m_AcConfigSets[k]).m_AcSetPairs[u].m_AcItemConfig.toString() ==
+                                            if (autoConfig.m_AutoConfigFile.m_AcConfigBased[i].m_AcConfigSets[k].m_AcSetPairs[u].m_AcItemConfig.toString() ==
                                                 remoteConnection.ControllerConfig[z].ItemName)
                                             {
                                                 tempM = remoteConnection.ControllerConfig[z].Name;
@@ -282,12 +282,12 @@ namespace Selriren.DRALEDOR.VisualControls
                                         }
                                         if (tempM == "")
                                         {
-                                            returnItemConfig.Add(((Selriren.DRALEDOR.DRALEDORRemProtCli.AcConfigSet)((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcConfigBased[i]).m_AcConfigSets[k]).m_AcSetPairs[u].m_AcItemConfig.toString());
+                                            returnItemConfig.Add(autoConfig.m_AutoConfigFile.m_AcConfigBased[i].m_AcConfigSets[k].m_AcSetPairs[u].m_AcItemConfig.toString());
                                         }
                                         else
                                         {
                                             setItemNames.Add(tempM);
-                                            setItemValues.Add(((Selriren.DRALEDOR.DRALEDORRemProtCli.AcConfigSet)((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcConfigBased[i]).m_AcConfigSets[k]).m_AcSetPairs[u].m_AcItemValue.toString());
+                                            setItemValues.Add(autoConfig.m_AutoConfigFile.m_AcConfigBased[i].m_AcConfigSets[k].m_AcSetPairs[u].m_AcItemValue.toString());
                                         }
                                     }
                                     // A set in which no pair matched a known item is still added
@@ -358,7 +358,7 @@ namespace Selriren.DRALEDOR.VisualControls
                     // they set are still matched among controller config items.
                     for (int j = 0; j < remoteConnection.dataSource.Count; j++)
                     {
-                        if (((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcSensorBased[i]).m_AcTargetName.toString() ==
+                        if (autoConfig.m_AutoConfigFile.m_AcSensorBased[i].m_AcTargetName.toString() ==
                             remoteConnection.dataSource[j].VariableName)
                         {
                             tempManager = remoteConnection.dataSource[j].Label;
@@ -368,7 +368,7 @@ namespace Selriren.DRALEDOR.VisualControls
 
                     if (tempManager == "")
                     {
-                        returnItemSensor.Add(((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcSensorBased[i]).m_AcTargetName.toString());
+                        returnItemSensor.Add(autoConfig.m_AutoConfigFile.m_AcSensorBased[i].m_AcTargetName.toString());
                     }
                     else
                     {
@@ -377,26 +377,26 @@ namespace Selriren.DRALEDOR.VisualControls
                             if (tempManager == autoConfigObjectList[j].Name.ToString())
                             {
                                 List<string> tempValues = new List<string>();
-                                for (int k = 0; k < ((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcSensorBased[i]).m_AcConfigSets.Count; k++)
+                                for (int k = 0; k < autoConfig.m_AutoConfigFile.m_AcSensorBased[i].m_AcConfigSets.Count; k++)
                                 {
-                                    tempValues.Add((((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcSensorBased[i]).m_AcConfigSets[k]).m_AcTargetValue.toString());
+                                    tempValues.Add(autoConfig.m_AutoConfigFile.m_AcSensorBased[i].m_AcConfigSets[k].m_AcTargetValue.toString());
                                 }
                                 autoConfigObjectList[j].Values = tempValues.ToArray();
 
                                 List<List<string>> tempCategory = new List<List<string>>();
                                 List<List<string>> tempItemValues = new List<List<string>>();
 
-                                for (int k = 0; k < ((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcSensorBased[i]).m_AcConfigSets.Count; k++)
+                                for (int k = 0; k < autoConfig.m_AutoConfigFile.m_AcSensorBased[i].m_AcConfigSets.Count; k++)
                                 {
                                     List<string> setItemNames = new List<string>();
                                     List<string> setItemValues = new List<string>();
 
-                                    for (int u = 0; u < (((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcSensorBased[i]).m_AcConfigSets[k]).m_AcSetPairs.Count; u++)
+                                    for (int u = 0; u < autoConfig.m_AutoConfigFile.m_AcSensorBased[i].m_AcConfigSets[k].m_AcSetPairs.Count; u++)
                                     {
                                         String tempM = "";
                                         for (int z = 0; z < remoteConnection.ControllerConfig.Count; z++)
                                         {
-                                            if (((Selriren.DRALEDOR.DRALEDORRemProtCli.AcConfigSet)((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcSensorBased[i]).m_AcConfigSets[k]).m_AcSetPairs[u].m_AcItemConfig.toString() ==
+                                            if (autoConfig.m_AutoConfigFile.m_AcSensorBased[i].m_AcConfigSets[k].m_AcSetPairs[u].m_AcItemConfig.toString() ==
                                                 remoteConnection.ControllerConfig[z].ItemName)
                                             {
                                                 tempM = remoteConnection.ControllerConfig[z].Name;
@@ -405,12 +405,12 @@ namespace Selriren.DRALEDOR.VisualControls
                                         }
                                         if (tempM == "")
                                         {
-                                            returnItemSensor.Add(((Selriren.DRALEDOR.DRALEDORRemProtCli.AcConfigSet)((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcSensorBased[i]).m_AcConfigSets[k]).m_AcSetPairs[u].m_AcItemConfig.toString());
+                                            returnItemSensor.Add(autoConfig.m_AutoConfigFile.m_AcSensorBased[i].m_AcConfigSets[k].m_AcSetPairs[u].m_AcItemConfig.toString());
                                         }
                                         else
                                         {
                                             setItemNames.Add(tempM);
-                                            setItemValues.Add(((Selriren.DRALEDOR.DRALEDORRemProtCli.AcConfigSet)((Selriren.DRALEDOR.DRALEDORRemProtCli.AcTargetSet)autoConfig.m_AutoConfigFile.m_AcSensorBased[i]).m_AcConfigSets[k]).m_AcSetPairs[u].m_AcItemValue.toString());
+                                            setItemValues.Add(autoConfig.m_AutoConfigFile.m_AcSensorBased[i].m_AcConfigSets[k].m_AcSetPairs[u].m_AcItemValue.toString());
                                         }
                                     }
                                     tempCategory.Add(setItemNames);

@@ -832,7 +832,7 @@ namespace Selriren.DRALEDOR.VisualControls
 					// is raised in the same block, so the name and value land on the entry just
 					// created.
 					fd.createData(true);
-					((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Name)).setValue("FullSpeedAzVelocity");
+					fd.m_Data[loopIndex].m_Name.setValue("FullSpeedAzVelocity");
 					// Formula pipeline: names found in _mathMembersMap get the "Math." prefix,
 					// then every lowercase "x" is replaced by the completed-cycle text, and the
 					// result is compiled as one C# expression and run. Example: "100+x*10" with 3
@@ -850,13 +850,13 @@ namespace Selriren.DRALEDOR.VisualControls
 					// The computed text is kept in fullSpeedAz as well as sent, so
 					// writeShowMovesData can log it.
 					fullSpeedAz=response;
-					((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Value)).setValue(response);
+					fd.m_Data[loopIndex].m_Value.setValue(response);
 					loopIndex++;
 				}
 				if(speedEl.Checked)
 				{
 					fd.createData(true);
-					((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Name)).setValue("FullSpeedElVelocity");
+					fd.m_Data[loopIndex].m_Name.setValue("FullSpeedElVelocity");
                     tempFormula = RefineEvaluationString(elSpeedChangeFormula.Text);
                     tempFormula = tempFormula.Replace("x", tempCycleCompleteTextBox);
                     BuildClass(tempFormula);
@@ -867,13 +867,13 @@ namespace Selriren.DRALEDOR.VisualControls
                     }
                     else { }
 					fullSpeedEl=response;
-					((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Value)).setValue(response);
+					fd.m_Data[loopIndex].m_Value.setValue(response);
 					loopIndex++;
 				}
 				if(speedPol.Checked)
 				{
 					fd.createData(true);
-					((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Name)).setValue("FullSpeedPolVelocity");
+					fd.m_Data[loopIndex].m_Name.setValue("FullSpeedPolVelocity");
 					tempFormula = RefineEvaluationString(polSpeedChangeFormula.Text);
                     tempFormula = tempFormula.Replace("x", tempCycleCompleteTextBox);
                     BuildClass(tempFormula);
@@ -884,13 +884,13 @@ namespace Selriren.DRALEDOR.VisualControls
                     }
                     else { }
 					fullSpeedPol = response;
-                    ((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Value)).setValue(response);
+                    fd.m_Data[loopIndex].m_Value.setValue(response);
                     loopIndex++;
 				}
 				if(azAcc.Checked)
 				{
 					fd.createData(true);
-					((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Name)).setValue("AzMotorMaxAngAcc");
+					fd.m_Data[loopIndex].m_Name.setValue("AzMotorMaxAngAcc");
 					tempFormula = RefineEvaluationString(azAccFormula.Text);
                     tempFormula = tempFormula.Replace("x", tempCycleCompleteTextBox);
                     BuildClass(tempFormula);
@@ -901,13 +901,13 @@ namespace Selriren.DRALEDOR.VisualControls
                     }
                     else { }
 					accAz = response;
-					((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Value)).setValue(response);
+					fd.m_Data[loopIndex].m_Value.setValue(response);
 					loopIndex++;
 				}
 				if(elAcc.Checked)
 				{
 					fd.createData(true);
-					((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Name)).setValue("ElMotorMaxAngAcc");
+					fd.m_Data[loopIndex].m_Name.setValue("ElMotorMaxAngAcc");
 					tempFormula = RefineEvaluationString(elAccFormula.Text);
                     tempFormula = tempFormula.Replace("x", tempCycleCompleteTextBox);
                     BuildClass(tempFormula);
@@ -918,13 +918,13 @@ namespace Selriren.DRALEDOR.VisualControls
                     }
                     else { }
 					accEl = response;
-					((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Value)).setValue(response);
+					fd.m_Data[loopIndex].m_Value.setValue(response);
 					loopIndex++;
 				}
 				if(polAcc.Checked)
 				{
 					fd.createData(true);
-					((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Name)).setValue("PolMotorMaxAngAcc");
+					fd.m_Data[loopIndex].m_Name.setValue("PolMotorMaxAngAcc");
 					tempFormula = RefineEvaluationString(polAccFormula.Text);
                     tempFormula = tempFormula.Replace("x", tempCycleCompleteTextBox);
                     BuildClass(tempFormula);
@@ -935,13 +935,13 @@ namespace Selriren.DRALEDOR.VisualControls
                     }
                     else { }
 					accPol=response;
-					((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Value)).setValue(response);
+					fd.m_Data[loopIndex].m_Value.setValue(response);
 					loopIndex++;
 				}
 				if(azDec.Checked)
 				{
 					fd.createData(true);
-					((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Name)).setValue("AzMotorMaxAngDec");
+					fd.m_Data[loopIndex].m_Name.setValue("AzMotorMaxAngDec");
 					tempFormula = RefineEvaluationString(azDecFormula.Text);
                     tempFormula = tempFormula.Replace("x", tempCycleCompleteTextBox);
                     BuildClass(tempFormula);
@@ -952,13 +952,13 @@ namespace Selriren.DRALEDOR.VisualControls
                     }
                     else { }
 					decAz=response;
-					((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Value)).setValue(response);
+					fd.m_Data[loopIndex].m_Value.setValue(response);
 					loopIndex++;
 				}
 				if(elDec.Checked)
 				{
 					fd.createData(true);
-					((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Name)).setValue("ElMotorMaxAngDec");
+					fd.m_Data[loopIndex].m_Name.setValue("ElMotorMaxAngDec");
 					tempFormula = RefineEvaluationString(elDecFormula.Text);
                     tempFormula = tempFormula.Replace("x", tempCycleCompleteTextBox);
                     BuildClass(tempFormula);
@@ -969,13 +969,13 @@ namespace Selriren.DRALEDOR.VisualControls
                     }
                     else { }
 					decEl = response;
-					((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Value)).setValue(response);
+					fd.m_Data[loopIndex].m_Value.setValue(response);
 					loopIndex++;
 				}
 				if(polDec.Checked)
 				{
 					fd.createData(true);
-					((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Name)).setValue("PolMotorMaxAngDec");
+					fd.m_Data[loopIndex].m_Name.setValue("PolMotorMaxAngDec");
 					tempFormula = RefineEvaluationString(polDecFormula.Text);
                     tempFormula = tempFormula.Replace("x", tempCycleCompleteTextBox);
                     BuildClass(tempFormula);
@@ -986,7 +986,7 @@ namespace Selriren.DRALEDOR.VisualControls
                     }
                     else { }
 					decPol = response;
-					((XMLObjectCS.XMLObjValue)(((InputDataType)(fd.m_Data[loopIndex])).m_Value)).setValue(response);
+					fd.m_Data[loopIndex].m_Value.setValue(response);
 					loopIndex++;
 				}
 

@@ -38,13 +38,11 @@ namespace DRALEDORRemote
                 {
                     if (i != profileSelection.SelectedIndex)
                     {
-                        ConfigSetFile.CsSets configSet = new ConfigSetFile.CsSets();
-                        configSet = configCurrent.createCsSets(true);
+                        ConfigSetFile.CsSets configSet = configCurrent.createCsSets(true);
                         configSet.m_CsName = tarConfigCurrent.m_CsSets[i].m_CsName;
                         for (int j = 0; j < tarConfigCurrent.m_CsSets[i].m_CsPairs.Count; j++)
                         {
-                            ConfigSet.CsPairs configPair = new ConfigSet.CsPairs();
-                            configPair = configSet.createCsPairs(true);
+                            ConfigSet.CsPairs configPair = configSet.createCsPairs(true);
                             configPair.m_CsItemConfig = tarConfigCurrent.m_CsSets[i].m_CsPairs[j].m_CsItemConfig;
                             configPair.m_CsItemValue = tarConfigCurrent.m_CsSets[i].m_CsPairs[j].m_CsItemValue;
                         }
@@ -126,13 +124,11 @@ namespace DRALEDORRemote
                     // Matching is by name, not index, so every set sharing that name is dropped.
                     if (sigConfigCurrent.m_CsSets[i].m_CsName.toString() != clickedNode)
                     {
-                        ConfigSetFile.CsSets configSet = new ConfigSetFile.CsSets();
-                        configSet = configCurrent.createCsSets(true);
+                        ConfigSetFile.CsSets configSet = configCurrent.createCsSets(true);
                         configSet.m_CsName.setValue(sigConfigCurrent.m_CsSets[i].m_CsName.toString());
                         for (int j = 0; j < sigConfigCurrent.m_CsSets[i].m_CsPairs.Count; j++)
                         {
-                            ConfigSet.CsPairs configPair = new ConfigSet.CsPairs();
-                            configPair = configSet.createCsPairs(true);
+                            ConfigSet.CsPairs configPair = configSet.createCsPairs(true);
                             configPair.m_CsItemConfig.setValue(sigConfigCurrent.m_CsSets[i].m_CsPairs[j].m_CsItemConfig.toString());
                             configPair.m_CsItemValue.setValue(sigConfigCurrent.m_CsSets[i].m_CsPairs[j].m_CsItemValue.toString());
                         }
@@ -289,8 +285,7 @@ namespace DRALEDORRemote
         private AutoConfigFile returnAutoConfigSetFile(AutoConfigFile autoConfig, String removalTarget)
         {
             AutoConfigFile configCurrent = new AutoConfigFile();
-            AutoConfigFile.AcSensorBased acSensorBased = new AutoConfigFile.AcSensorBased();
-            acSensorBased = configCurrent.createAcSensorBased(true);
+            AutoConfigFile.AcSensorBased acSensorBased = configCurrent.createAcSensorBased(true);
             // Set the AcTargetName
             acSensorBased.m_AcTargetName.setValue("FeedType");
             // The custom feed is stored under customFeedToReplace, so both the removal target and
@@ -305,17 +300,15 @@ namespace DRALEDORRemote
                     feedName = customFeedToReplace;
                 else
                     feedName = feedChoices[i];
-                AcTargetSet.AcConfigSets feedEntryConfig = new AcTargetSet.AcConfigSets();
                 // Sets are created in feedChoices order, so index i here matches m_AcConfigSets[i]
                 // of configCurrent's first target, which the inner loop below relies on.
-                feedEntryConfig = acSensorBased.createAcConfigSets(true);
+                AcTargetSet.AcConfigSets feedEntryConfig = acSensorBased.createAcConfigSets(true);
                 feedEntryConfig.m_AcTargetValue.setValue(feedName);
                 for (int j = 0; j < remoteConnection.ControllerConfig.Count; j++)
                 {
                     if (remoteConnection.ControllerConfig[j].Category == "Feed Specific")
                     {
-                        AcConfigSet.AcSetPairs feedPair = new AcConfigSet.AcSetPairs();
-                        feedPair = feedEntryConfig.createAcSetPairs(true);
+                        AcConfigSet.AcSetPairs feedPair = feedEntryConfig.createAcSetPairs(true);
                         feedPair.m_AcItemConfig.setValue(remoteConnection.ControllerConfig[j].ItemName.ToString());
                         feedPair.m_AcItemValue.setValue(remoteConnection.ControllerConfig[j].Value.ToString());
                     }
@@ -361,8 +354,7 @@ namespace DRALEDORRemote
                                     }
                                     if (valueBool)
                                     {
-                                        AcConfigSet.AcSetPairs acConfigPair = new AcConfigSet.AcSetPairs();
-                                        acConfigPair = feedEntryConfig.createAcSetPairs(true);
+                                        AcConfigSet.AcSetPairs acConfigPair = feedEntryConfig.createAcSetPairs(true);
                                         acConfigPair.m_AcItemConfig.setValue(((AcItemPair)((AcConfigSet)((AcTargetSet)autoConfig.m_AcSensorBased[k]).m_AcConfigSets[s]).m_AcSetPairs[p]).m_AcItemConfig.toString());
                                         acConfigPair.m_AcItemValue.setValue(((AcItemPair)((AcConfigSet)((AcTargetSet)autoConfig.m_AcSensorBased[k]).m_AcConfigSets[s]).m_AcSetPairs[p]).m_AcItemValue.toString());
                                     }

@@ -300,13 +300,11 @@ namespace DRALEDORRemote
                             csItemValue.Add(csItemValueSub);
                             for (int i = 0; i < csSetNameList.Count; i++)
                             {
-                                ConfigSetFile.CsSets tarConfigSubNew = new ConfigSetFile.CsSets();
-                                tarConfigSubNew = tarConfigNew.createCsSets(true);
+                                ConfigSetFile.CsSets tarConfigSubNew = tarConfigNew.createCsSets(true);
                                 tarConfigSubNew.m_CsName.setValue(csSetNameList[i].ToString());
                                 for (int j = 0; j < csItemConfig[i].Count; j++)
                                 {
-                                    ConfigSet.CsPairs csConfigSubNew = new ConfigSet.CsPairs();
-                                    csConfigSubNew = tarConfigSubNew.createCsPairs(true);
+                                    ConfigSet.CsPairs csConfigSubNew = tarConfigSubNew.createCsPairs(true);
                                     csConfigSubNew.m_CsItemConfig.setValue(csItemConfig[i][j].ToString());
                                     csConfigSubNew.m_CsItemValue.setValue(csItemValue[i][j].ToString());
                                 }
@@ -345,13 +343,11 @@ namespace DRALEDORRemote
                         for (int i = 0; i < tarConfigCurrent.m_CsSets.Count; i++)
                         {
                             //Add the current config file profiles to the OW profile.
-                            ConfigSetFile.CsSets tarConfigSubNew = new ConfigSetFile.CsSets();
-                            tarConfigSubNew = tarConfigNew.createCsSets(true);
+                            ConfigSetFile.CsSets tarConfigSubNew = tarConfigNew.createCsSets(true);
                             tarConfigSubNew.m_CsName = tarConfigCurrent.m_CsSets[i].m_CsName;
                             for (int j = 0; j < tarConfigCurrent.m_CsSets[i].m_CsPairs.Count; j++)
                             {
-                                ConfigSet.CsPairs csConfigSubNew = new ConfigSet.CsPairs();
-                                csConfigSubNew = tarConfigSubNew.createCsPairs(true);
+                                ConfigSet.CsPairs csConfigSubNew = tarConfigSubNew.createCsPairs(true);
                                 csConfigSubNew.m_CsItemConfig = (tarConfigCurrent.m_CsSets[i].m_CsPairs[j] as CsItemPair).m_CsItemConfig;
                                 csConfigSubNew.m_CsItemValue = (tarConfigCurrent.m_CsSets[i].m_CsPairs[j] as CsItemPair).m_CsItemValue;
                             }
@@ -431,13 +427,11 @@ namespace DRALEDORRemote
                             }
                             if (unique)
                             {
-                                ConfigSetFile.CsSets tarConfigSubNew = new ConfigSetFile.CsSets();
-                                tarConfigSubNew = tarConfigNew.createCsSets(true);
+                                ConfigSetFile.CsSets tarConfigSubNew = tarConfigNew.createCsSets(true);
                                 tarConfigSubNew.m_CsName.setValue(csSetNameList[i].ToString());
                                 for (int j = 0; j < csItemConfig[i].Count; j++)
                                 {
-                                    ConfigSet.CsPairs csConfigSubNew = new ConfigSet.CsPairs();
-                                    csConfigSubNew = tarConfigSubNew.createCsPairs(true);
+                                    ConfigSet.CsPairs csConfigSubNew = tarConfigSubNew.createCsPairs(true);
                                     csConfigSubNew.m_CsItemConfig.setValue(csItemConfig[i][j].ToString());
                                     csConfigSubNew.m_CsItemValue.setValue(csItemValue[i][j].ToString());
                                 }
@@ -614,13 +608,11 @@ namespace DRALEDORRemote
                         csItemValue.Add(csItemValueSub);
                         for (int i = 0; i < csSetNameList.Count; i++)
                         {
-                            ConfigSetFile.CsSets tarConfigSubNew = new ConfigSetFile.CsSets();
-                            tarConfigSubNew = tarConfigNew.createCsSets(true);
+                            ConfigSetFile.CsSets tarConfigSubNew = tarConfigNew.createCsSets(true);
                             tarConfigSubNew.m_CsName.setValue(csSetNameList[i].ToString());
                             for (int j = 0; j < csItemConfig[i].Count; j++)
                             {
-                                ConfigSet.CsPairs csConfigSubNew = new ConfigSet.CsPairs();
-                                csConfigSubNew = tarConfigSubNew.createCsPairs(true);
+                                ConfigSet.CsPairs csConfigSubNew = tarConfigSubNew.createCsPairs(true);
                                 csConfigSubNew.m_CsItemConfig.setValue(csItemConfig[i][j].ToString());
                                 csConfigSubNew.m_CsItemValue.setValue(csItemValue[i][j].ToString());
                             }

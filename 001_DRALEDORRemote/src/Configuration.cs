@@ -276,10 +276,8 @@ namespace DRALEDORRemote
                 {
                     if (remoteConnection.ControllerConfig[cs].Category == catType)
                     {
-                        Selriren.DRALEDOR.DRALEDORRemProtCli.ConfigSet.CsPairs tempPair = new Selriren.DRALEDOR.DRALEDORRemProtCli.ConfigSet.CsPairs();
-                        // createCsPairs(true) already adds the pair to tempSet, so the object made
-                        // just before it is discarded.
-                        tempPair = tempSet.createCsPairs(true);
+                        // createCsPairs(true) already adds the pair to tempSet.
+                        Selriren.DRALEDOR.DRALEDORRemProtCli.ConfigSet.CsPairs tempPair = tempSet.createCsPairs(true);
                         tempPair.m_CsItemConfig.setValue(remoteConnection.ControllerConfig[cs].ItemName);
                         tempPair.m_CsItemValue.setValue(remoteConnection.ControllerConfig[cs].Value.ToString());
                     }
@@ -679,10 +677,9 @@ namespace DRALEDORRemote
                         }
                         if (existing)
                         {
-                            Selriren.DRALEDOR.DRALEDORRemProtCli.ConfigSet newSignalSource = new Selriren.DRALEDOR.DRALEDORRemProtCli.ConfigSet();
                             // createCsSets(true) adds the set to newFile itself, so naming it is
                             // enough; no separate Add is needed here.
-                            newSignalSource = newFile.createCsSets(true);
+                            Selriren.DRALEDOR.DRALEDORRemProtCli.ConfigSet newSignalSource = newFile.createCsSets(true);
                             newSignalSource.m_CsName.setValue(remoteConnection.ControllerConfig[i].Choices[x]);
                         }
 

@@ -633,8 +633,7 @@ namespace DRALEDORRemote
                     if (remoteConnection.ControllerConfig[ctrlConfig].Category == category)
                     {
                         //create a new CsPairs object and add it to the newSet
-                        ConfigSet.CsPairs newPair = new ConfigSet.CsPairs();
-                        newPair = newSet.createCsPairs(true);
+                        ConfigSet.CsPairs newPair = newSet.createCsPairs(true);
                         newPair.m_CsItemConfig.setValue(remoteConnection.ControllerConfig[ctrlConfig].ItemName);
                         newPair.m_CsItemValue.setValue(remoteConnection.ControllerConfig[ctrlConfig].Value.ToString());
                     }

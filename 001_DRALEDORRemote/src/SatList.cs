@@ -1025,8 +1025,7 @@ namespace DRALEDORRemote
                     // set with other names are dropped.
                     if (remoteConnection.ControllerConfig[j].Category == controllerDataCategory)
                     {
-                        ConfigSet.CsPairs cs_pair = new ConfigSet.CsPairs();
-                        cs_pair = cs_set.createCsPairs(true);
+                        ConfigSet.CsPairs cs_pair = cs_set.createCsPairs(true);
                         cs_pair.m_CsItemConfig.setValue(remoteConnection.ControllerConfig[j].ItemName);
                         cs_pair.m_CsItemValue.setValue(remoteConnection.ControllerConfig[j].Value.ToString());
                     }

@@ -1111,8 +1111,7 @@ namespace Selriren.DRALEDOR.VisualControls
                         {
                             if (autoConfigObjectList[repeat].Items[0].Values != null)
                             {
-                                DRALEDORRemProtCli.AutoConfigFile.AcConfigBased tempACB = new DRALEDORRemProtCli.AutoConfigFile.AcConfigBased();
-                                tempACB = createNewACF.createAcConfigBased(true);
+                                DRALEDORRemProtCli.AutoConfigFile.AcConfigBased tempACB = createNewACF.createAcConfigBased(true);
                                 String tempIndexName = "";
                                 for (int j = 0; j < remoteConnection.ControllerConfig.Count; j++)
                                 {
@@ -1128,8 +1127,7 @@ namespace Selriren.DRALEDOR.VisualControls
                                 tempACB.m_AcTargetName.setValue(tempIndexName);
                                 for (int i = 0; i < autoConfigObjectList[repeat].Values.Length; i++)
                                 {
-                                    AcTargetSet.AcConfigSets tempACS = new AcTargetSet.AcConfigSets();
-                                    tempACS = tempACB.createAcConfigSets(true);
+                                    AcTargetSet.AcConfigSets tempACS = tempACB.createAcConfigSets(true);
                                     tempACS.m_AcTargetValue.setValue(autoConfigObjectList[repeat].Values[i]);
                                     for (int j = 0; j < autoConfigObjectList[repeat].Items.Count; j++)
                                     {
@@ -1140,8 +1138,7 @@ namespace Selriren.DRALEDOR.VisualControls
                                         if (autoConfigObjectList[repeat].Items[j].Values[i] != null &&
                                             autoConfigObjectList[repeat].Items[j].Values[i] != "")
                                         {
-                                            AcConfigSet.AcSetPairs tempACSP = new AcConfigSet.AcSetPairs();
-                                            tempACSP = tempACS.createAcSetPairs(true);
+                                            AcConfigSet.AcSetPairs tempACSP = tempACS.createAcSetPairs(true);
                                             String tempValue = "";
                                             for (int z = 0; z < remoteConnection.ControllerConfig.Count; z++)
                                             {
@@ -1166,8 +1163,7 @@ namespace Selriren.DRALEDOR.VisualControls
                         {
                             if (autoConfigObjectList[repeat].Items[0].Values != null)
                             {
-                                AutoConfigFile.AcSensorBased tempACB = new AutoConfigFile.AcSensorBased();
-                                tempACB = createNewACF.createAcSensorBased(true);
+                                AutoConfigFile.AcSensorBased tempACB = createNewACF.createAcSensorBased(true);
                                 String tempIndexName = "";
                                 for (int j = 0; j < remoteConnection.dataSource.Count; j++)
                                 {
@@ -1180,16 +1176,14 @@ namespace Selriren.DRALEDOR.VisualControls
                                 tempACB.m_AcTargetName.setValue(tempIndexName);
                                 for (int i = 0; i < autoConfigObjectList[repeat].Values.Length; i++)
                                 {
-                                    AcTargetSet.AcConfigSets tempACS = new AcTargetSet.AcConfigSets();
-                                    tempACS = tempACB.createAcConfigSets(true);
+                                    AcTargetSet.AcConfigSets tempACS = tempACB.createAcConfigSets(true);
                                     tempACS.m_AcTargetValue.setValue(autoConfigObjectList[repeat].Values[i]);
                                     for (int j = 0; j < autoConfigObjectList[repeat].Items.Count; j++)
                                     {
                                         if (autoConfigObjectList[repeat].Items[j].Values[i] != null &&
                                             autoConfigObjectList[repeat].Items[j].Values[i] != "")
                                         {
-                                            AcConfigSet.AcSetPairs tempACSP = new AcConfigSet.AcSetPairs();
-                                            tempACSP = tempACS.createAcSetPairs(true);
+                                            AcConfigSet.AcSetPairs tempACSP = tempACS.createAcSetPairs(true);
                                             String tempValue = "";
 
                                             for (int z = 0; z < remoteConnection.ControllerConfig.Count; z++)

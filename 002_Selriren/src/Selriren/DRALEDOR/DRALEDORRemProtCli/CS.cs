@@ -189,7 +189,7 @@ public class CmdParm : XMLObjectCS.XMLObjValue {
     public override void Parse(XmlReader input) {
         // isEmpty is true when the element has content. It is not used here, since only attributes
         // are read.
-        Boolean isEmpty = !input.IsEmptyElement;
+        Boolean hasContent = !input.IsEmptyElement;
         // Walks the attributes in any order. Names that match nothing are ignored, and a repeated
         // name keeps the last value.
         while(input.MoveToNextAttribute()) {
@@ -224,7 +224,7 @@ public class StatusFldType : XMLObjectCS.XMLObjValue {
     /// is handled is decided by that type's setValue.
     /// </summary>
     public override void Parse(XmlReader input) {
-        Boolean isEmpty = !input.IsEmptyElement;
+        Boolean hasContent = !input.IsEmptyElement;
         while(input.MoveToNextAttribute()) {
             if(input.Name.Equals("index")) {
                 m_Index.setValue(input.Value); continue;
@@ -258,7 +258,7 @@ public class StatusFldReqType : XMLObjectCS.XMLObjValue {
     /// Same attribute-only reading as StatusFldType, without a label.
     /// </summary>
     public override void Parse(XmlReader input) {
-        Boolean isEmpty = !input.IsEmptyElement;
+        Boolean hasContent = !input.IsEmptyElement;
         while(input.MoveToNextAttribute()) {
             if(input.Name.Equals("index")) {
                 m_Index.setValue(input.Value); continue;
@@ -332,7 +332,7 @@ public class StatusFldData : XMLObjectCS.XMLObjValue {
     /// Attribute-only reading. The data text is stored unchanged in an XMLObjString.
     /// </summary>
     public override void Parse(XmlReader input) {
-        Boolean isEmpty = !input.IsEmptyElement;
+        Boolean hasContent = !input.IsEmptyElement;
         while(input.MoveToNextAttribute()) {
             if(input.Name.Equals("index")) {
                 m_Index.setValue(input.Value); continue;
@@ -433,11 +433,11 @@ public class FieldType : XMLObjectCS.XMLObjValue {
             output.WriteAttributeString("read.only", m_ReadOnly.toString());
     }
     /// <summary>
-    /// Reads attributes first, then the child content. isEmpty is true when the element has
+    /// Reads attributes first, then the child content. hasContent is true when the element has
     /// content, so the child loop runs only for non-self-closing elements.
     /// </summary>
     public override void Parse(XmlReader input) {
-        Boolean isEmpty = !input.IsEmptyElement;
+        Boolean hasContent = !input.IsEmptyElement;
         // Unknown attributes are ignored. A repeated attribute keeps its last value.
         while(input.MoveToNextAttribute()) {
             if(input.Name.Equals("name")) {
@@ -470,7 +470,7 @@ public class FieldType : XMLObjectCS.XMLObjValue {
         }
         // The reader is still on an attribute here. The first Read moves on into the element's
         // content, and the loop stops at this field's end tag.
-        if(isEmpty) {
+        if(hasContent) {
             while(input.Read()) {
                 if(input.NodeType == XmlNodeType.EndElement) break;
                 else if(input.NodeType == XmlNodeType.Text) setValue(input.Value);
@@ -674,7 +674,7 @@ public class InputDataType : XMLObjectCS.XMLObjValue {
             output.WriteAttributeString("value", m_Value.toString());
     }
     public override void Parse(XmlReader input) {
-        Boolean isEmpty = !input.IsEmptyElement;
+        Boolean hasContent = !input.IsEmptyElement;
         while(input.MoveToNextAttribute()) {
             if(input.Name.Equals("name")) {
                 m_Name.setValue(input.Value); continue;
@@ -706,10 +706,10 @@ public class FormDataType : XMLObjectCS.XMLObjValue {
     }
     /// <summary>
     /// Attributes come first. The data children are read only when the element is not self-closing,
-    /// because isEmpty is true when there is content.
+    /// because hasContent is true when there is content.
     /// </summary>
     public override void Parse(XmlReader input) {
-        Boolean isEmpty = !input.IsEmptyElement;
+        Boolean hasContent = !input.IsEmptyElement;
         while(input.MoveToNextAttribute()) {
             if(input.Name.Equals("system")) {
                 m_System.setValue(input.Value); continue;
@@ -718,7 +718,7 @@ public class FormDataType : XMLObjectCS.XMLObjValue {
                 m_Name.setValue(input.Value); continue;
             }
         }
-        if(isEmpty) {
+        if(hasContent) {
             while(input.Read()) {
                 if(input.NodeType == XmlNodeType.EndElement) break;
                 else if(input.NodeType == XmlNodeType.Text) setValue(input.Value);
@@ -761,7 +761,7 @@ public class CalibrationDefType : XMLObjectCS.XMLObjValue {
             output.WriteAttributeString("menu.title", m_MenuTitle.toString());
     }
     public override void Parse(XmlReader input) {
-        Boolean isEmpty = !input.IsEmptyElement;
+        Boolean hasContent = !input.IsEmptyElement;
         while(input.MoveToNextAttribute()) {
             if(input.Name.Equals("system")) {
                 m_System.setValue(input.Value); continue;
@@ -806,7 +806,7 @@ public class SatEntry : XMLObjectCS.XMLObjValue {
     /// are stored character for character.
     /// </summary>
     public override void Parse(XmlReader input) {
-        Boolean isEmpty = !input.IsEmptyElement;
+        Boolean hasContent = !input.IsEmptyElement;
         while(input.MoveToNextAttribute()) {
             if(input.Name.Equals("use")) {
                 m_Use.setValue(input.Value); continue;

@@ -186,7 +186,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli
 		{
 			// True when the current element has content, so children are read only for a non-empty
 			// element; a self-closing element dispatches nothing.
-			bool isEmptyElement = !input.IsEmptyElement;
+			bool hasContent = !input.IsEmptyElement;
 
 			// Steps through the attributes and discards them. The reader is left on the last
 			// attribute, or on the element if there are none, so the next Read moves to the first
@@ -194,7 +194,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli
 			while (input.MoveToNextAttribute())
 			{
 			}
-			if (isEmptyElement)
+			if (hasContent)
 			{
 				// The loop stops at the first EndElement this loop itself reads, or when Read
 				// returns false at the end of the stream. A timeout or a dropped connection

@@ -38,7 +38,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli {
 		/// </summary>
 		public override void Parse(XmlReader input) { 
 			// Flag var in case the tag was empty		
-			bool isBusy = !input.IsEmptyElement;
+			bool hasContent = !input.IsEmptyElement;
 
 			// Attributes are matched by exact, case-sensitive name. Unknown attributes are
 			// ignored, and a missing one leaves the field at its default.
@@ -47,7 +47,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli {
 			}
 			// For a self-closing sat.list.resp, this block is skipped, so the reader is not
 			// advanced past the element.
-			if (isBusy) { 										
+			if (hasContent) { 										
 				// This loop ends at the first EndElement it meets. Each child's Parse must
 				// therefore leave the reader on that child's own end tag, or this element stops
 				// early.
@@ -129,7 +129,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli {
 
 		public override void Parse(XmlReader input) { 
 			// Flag var in case the tag was empty		
-			bool isBusy = !input.IsEmptyElement;
+			bool hasContent = !input.IsEmptyElement;
 
 			// Attribute order in the incoming tag does not matter; each name goes to its own
 			// field.
@@ -137,7 +137,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli {
 				if (input.Name.Equals("MSGID")) m_MSGID.setValue(input.Value);
 				else if (input.Name.Equals("config.type")) m_ConfigType.setValue(input.Value);
 			}
-			if (isBusy) { 										
+			if (hasContent) { 										
 				while (input.Read() && input.NodeType != XmlNodeType.EndElement) {
 					if (input.NodeType == XmlNodeType.Text) {
 						this.setValue(input.Value);
@@ -284,12 +284,12 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli {
 
 		public override void Parse(XmlReader input) { 
 			// Flag var in case the tag was empty		
-			bool isBusy = !input.IsEmptyElement;
+			bool hasContent = !input.IsEmptyElement;
 
 			while (input.MoveToNextAttribute()) {
 				if (input.Name.Equals("MSGID")) m_MSGID.setValue(input.Value);
 			}
-			if (isBusy) { 										
+			if (hasContent) { 										
 				while (input.Read() && input.NodeType != XmlNodeType.EndElement) {
 					if (input.NodeType == XmlNodeType.Text) {
 						this.setValue(input.Value);
@@ -350,12 +350,12 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli {
 
 		public override void Parse(XmlReader input) { 
 			// Flag var in case the tag was empty		
-			bool isBusy = !input.IsEmptyElement;
+			bool hasContent = !input.IsEmptyElement;
 
 			while (input.MoveToNextAttribute()) {
 				if (input.Name.Equals("MSGID")) m_MSGID.setValue(input.Value);
 			}
-			if (isBusy) { 										
+			if (hasContent) { 										
 				while (input.Read() && input.NodeType != XmlNodeType.EndElement) {
 					if (input.NodeType == XmlNodeType.Text) {
 						this.setValue(input.Value);
@@ -416,12 +416,12 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli {
 
 		public override void Parse(XmlReader input) { 
 			// Flag var in case the tag was empty		
-			bool isBusy = !input.IsEmptyElement;
+			bool hasContent = !input.IsEmptyElement;
 
 			while (input.MoveToNextAttribute()) {
 				if (input.Name.Equals("MSGID")) m_MSGID.setValue(input.Value);
 			}
-			if (isBusy) { 										
+			if (hasContent) { 										
 				while (input.Read() && input.NodeType != XmlNodeType.EndElement) {
 					if (input.NodeType == XmlNodeType.Text) {
 						this.setValue(input.Value);
@@ -483,12 +483,12 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli {
 
 		public override void Parse(XmlReader input) { 
 			// Flag var in case the tag was empty		
-			bool isBusy = !input.IsEmptyElement;
+			bool hasContent = !input.IsEmptyElement;
 
 			while (input.MoveToNextAttribute()) {
 				if (input.Name.Equals("MSGID")) m_MSGID.setValue(input.Value);
 			}
-			if (isBusy) { 										
+			if (hasContent) { 										
 				while (input.Read() && input.NodeType != XmlNodeType.EndElement) {
 					if (input.NodeType == XmlNodeType.Text) {
 						this.setValue(input.Value);
@@ -549,12 +549,12 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli {
 
 		public override void Parse(XmlReader input) { 
 			// Flag var in case the tag was empty		
-			bool isBusy = !input.IsEmptyElement;
+			bool hasContent = !input.IsEmptyElement;
 
 			while (input.MoveToNextAttribute()) {
 				if (input.Name.Equals("MSGID")) m_MSGID.setValue(input.Value);
 			}
-			if (isBusy) { 										
+			if (hasContent) { 										
 				while (input.Read() && input.NodeType != XmlNodeType.EndElement) {
 					if (input.NodeType == XmlNodeType.Text) {
 						this.setValue(input.Value);
@@ -615,12 +615,12 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli {
 
 		public override void Parse(XmlReader input) { 
 			// Flag var in case the tag was empty		
-			bool isBusy = !input.IsEmptyElement;
+			bool hasContent = !input.IsEmptyElement;
 
 			while (input.MoveToNextAttribute()) {
 				if (input.Name.Equals("MSGID")) m_MSGID.setValue(input.Value);
 			}
-			if (isBusy) { 										
+			if (hasContent) { 										
 				while (input.Read() && input.NodeType != XmlNodeType.EndElement) {
 					if (input.NodeType == XmlNodeType.Text) {
 						this.setValue(input.Value);
@@ -756,12 +756,12 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli {
 
 		public override void Parse(XmlReader input) { 
 			// Flag var in case the tag was empty		
-			bool isBusy = !input.IsEmptyElement;
+			bool hasContent = !input.IsEmptyElement;
 
 			while (input.MoveToNextAttribute()) {
 				if (input.Name.Equals("MSGID")) m_MSGID.setValue(input.Value);
 			}
-			if (isBusy) { 										
+			if (hasContent) { 										
 				while (input.Read() && input.NodeType != XmlNodeType.EndElement) {
 					if (input.NodeType == XmlNodeType.Text) {
 						this.setValue(input.Value);

@@ -130,7 +130,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
         /// </summary>
         public override void Parse(XmlReader input)
         {
-            bool isEmpty = !input.IsEmptyElement;
+            bool hasContent = !input.IsEmptyElement;
             while (input.MoveToNextAttribute())
             {
                 // Attribute names are matched exactly and are case-sensitive. Unknown attributes
@@ -177,7 +177,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
         /// </summary>
         public override void Parse(XmlReader input)
         {
-            bool isEmpty = !input.IsEmptyElement;
+            bool hasContent = !input.IsEmptyElement;
             while (input.MoveToNextAttribute())
             {
                 if (input.Name.Equals("MSGID"))
@@ -315,7 +315,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
         /// </summary>
         public override void Parse(XmlReader input)
         {
-            bool isEmpty = !input.IsEmptyElement;
+            bool hasContent = !input.IsEmptyElement;
             while (input.MoveToNextAttribute())
             {
                 if (input.Name.Equals("MSGID"))
@@ -439,7 +439,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 
         public override void Parse(XmlReader input)
         {
-            bool isEmpty = !input.IsEmptyElement;
+            bool hasContent = !input.IsEmptyElement;
             while (input.MoveToNextAttribute())
             {
                 if (input.Name.Equals("MSGID"))
@@ -680,7 +680,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
         /// </summary>
         public override void Parse(XmlReader input)
         {
-            bool isEmpty = !input.IsEmptyElement;
+            bool hasContent = !input.IsEmptyElement;
             while (input.MoveToNextAttribute())
             {
                 if (input.Name.Equals("MSGID"))
@@ -719,7 +719,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 
         public override void Parse(XmlReader input)
         {
-            bool isEmpty = !input.IsEmptyElement;
+            bool hasContent = !input.IsEmptyElement;
             while (input.MoveToNextAttribute())
             {
                 if (input.Name.Equals("MSGID"))
@@ -757,7 +757,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 
         public override void Parse(XmlReader input)
         {
-            bool isEmpty = !input.IsEmptyElement;
+            bool hasContent = !input.IsEmptyElement;
             while (input.MoveToNextAttribute())
             {
                 if (input.Name.Equals("MSGID"))
@@ -797,7 +797,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 
         public override void Parse(XmlReader input)
         {
-            bool isEmpty = !input.IsEmptyElement;
+            bool hasContent = !input.IsEmptyElement;
             while (input.MoveToNextAttribute())
             {
                 if (input.Name.Equals("MSGID"))
@@ -920,7 +920,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 
         public override void Parse(XmlReader input)
         {
-            bool isEmpty = !input.IsEmptyElement;
+            bool hasContent = !input.IsEmptyElement;
             while (input.MoveToNextAttribute())
             {
                 if (input.Name.Equals("MSGID"))
@@ -1044,7 +1044,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 
         public override void Parse(XmlReader input)
         {
-            bool isEmpty = !input.IsEmptyElement;
+            bool hasContent = !input.IsEmptyElement;
             while (input.MoveToNextAttribute())
             {
                 if (input.Name.Equals("MSGID"))
@@ -1167,7 +1167,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 
         public override void Parse(XmlReader input)
         {
-            bool isEmpty = !input.IsEmptyElement;
+            bool hasContent = !input.IsEmptyElement;
             while (input.MoveToNextAttribute())
             {
                 if (input.Name.Equals("MSGID"))
@@ -1294,7 +1294,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
         /// </summary>
         public override void Parse(XmlReader input)
         {
-            bool isEmpty = !input.IsEmptyElement;
+            bool hasContent = !input.IsEmptyElement;
             while (input.MoveToNextAttribute())
             {
                 if (input.Name.Equals("MSGID"))
@@ -1331,7 +1331,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 
         public override void Parse(XmlReader input)
         {
-            bool isEmpty = !input.IsEmptyElement;
+            bool hasContent = !input.IsEmptyElement;
             while (input.MoveToNextAttribute())
             {
                 if (input.Name.Equals("MSGID"))

@@ -58,7 +58,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 		{
 			// Captured before moving to the attributes, because IsEmptyElement only reflects the
 			// element while the reader sits on it.
-			bool	notMTEL = !input.IsEmptyElement;
+			bool	hasContent = !input.IsEmptyElement;
 			// Attributes with names not listed here are skipped without error.
 			while (input.MoveToNextAttribute())
 			{
@@ -71,7 +71,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 			}
 			// An empty element such as <request.broadcast/> has no end tag, so reading on would
 			// consume nodes that belong to the parent.
-			if (notMTEL)
+			if (hasContent)
 			{
 				// Stops at the first EndElement, which is this element's own closing tag as long
 				// as each nested Parse consumes its own end tag.
@@ -147,12 +147,12 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 		}
 
 		/// <summary>
-		/// Reads attributes only; notMTEL is computed but child content is never read, so any text
+		/// Reads attributes only; hasContent is computed but child content is never read, so any text
 		/// or nested elements are left for the caller's reader loop.
 		/// </summary>
 		public override void Parse(XmlReader input)
 		{
-			bool	notMTEL = !input.IsEmptyElement;
+			bool	hasContent = !input.IsEmptyElement;
 			while (input.MoveToNextAttribute())
 			{
 				if (input.Name.Equals("MSGID"))
@@ -203,7 +203,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 		/// </summary>
 		public override void Parse(XmlReader input)
 		{
-			bool	notMTEL = !input.IsEmptyElement;
+			bool	hasContent = !input.IsEmptyElement;
 			while (input.MoveToNextAttribute())
 			{
 				if (input.Name.Equals("MSGID"))
@@ -269,7 +269,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 		/// </summary>
 		public override void Parse(XmlReader input)
 		{
-			bool	notMTEL = !input.IsEmptyElement;
+			bool	hasContent = !input.IsEmptyElement;
 			while (input.MoveToNextAttribute())
 			{
 				if (input.Name.Equals("MSGID"))
@@ -285,7 +285,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 				else if (input.Name.Equals("param.d"))
 					m_ParamD.setValue(input.Value);
 			}
-			if (notMTEL)
+			if (hasContent)
 			{
 				while (input.Read() && ! (input.NodeType == XmlNodeType.EndElement))
 				{
@@ -341,7 +341,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 
 		public override void Parse(XmlReader input)
 		{
-			bool	notMTEL = !input.IsEmptyElement;
+			bool	hasContent = !input.IsEmptyElement;
 			while (input.MoveToNextAttribute())
 			{
 				if (input.Name.Equals("MSGID"))
@@ -375,7 +375,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 
 		public override void Parse(XmlReader input)
 		{
-			bool	notMTEL = !input.IsEmptyElement;
+			bool	hasContent = !input.IsEmptyElement;
 			while (input.MoveToNextAttribute())
 			{
 				if (input.Name.Equals("MSGID"))
@@ -421,7 +421,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 
 		public override void Parse(XmlReader input)
 		{
-			bool	notMTEL = !input.IsEmptyElement;
+			bool	hasContent = !input.IsEmptyElement;
 			while (input.MoveToNextAttribute())
 			{
 				if (input.Name.Equals("MSGID"))
@@ -516,8 +516,8 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
 		/// </summary>
 		public override void Parse(XmlReader input)
 		{
-			bool	notMTEL = !input.IsEmptyElement;
-			if (notMTEL)
+			bool	hasContent = !input.IsEmptyElement;
+			if (hasContent)
 			{
 				// Child element names not listed below are skipped over as the loop reads on.
 				while (input.Read() && ! (input.NodeType == XmlNodeType.EndElement))

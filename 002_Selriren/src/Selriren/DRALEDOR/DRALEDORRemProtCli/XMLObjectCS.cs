@@ -88,7 +88,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli
         ConfigListRespObjType,
         ConfigChangedObjType,
         /// <summary>
-        /// The response object types follow in the same order as the classes in respY.cs, from
+        /// The response object types follow in the same order as the classes in Responses.cs, from
         /// SatListResp through PromptClose.
         /// </summary>
         SatListRespObjType,

@@ -451,7 +451,7 @@ namespace DRALEDORRemote
             {
                 FormDataType formData = new FormDataType(); // Define a variable to receive the data
                 formData.createData(true);
-                formData.m_Data[0].m_Name.setValue("ManualControlAzSpeed");
+                formData.m_Data[0].m_Name.setValue(manualAzSpeedString);
                 formData.m_Data[0].m_Value.setValue(this.originalAzSpeed.ToString());
                 this.remoteConnection.SendConfigUpdate(formData);
 

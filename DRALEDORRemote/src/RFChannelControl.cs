@@ -87,20 +87,20 @@ namespace DRALEDORRemote
         {
             if (this.channelSelect.Value == 0)
             {
-                if( this.currentDigOut1 == 0)
+                if( this.currentDigOut1 == channel1)
                     this.saveButton.Enabled = false;
                 else
                     this.saveButton.Enabled = true;
-                this.digOut1 = 0;
+                this.digOut1 = channel1;
 
             }
             else
             {
-                if( this.currentDigOut1 == 0)
+                if( this.currentDigOut1 == channel1)
                     this.saveButton.Enabled = true;
                 else
                     this.saveButton.Enabled = false;
-                this.digOut1 = 1;
+                this.digOut1 = channel2;
                
             } 
         }
@@ -149,21 +149,21 @@ namespace DRALEDORRemote
         private void chan1Label_Click(object sender, EventArgs e)
         {
             this.channelSelect.Value = 0;
-            if (this.currentDigOut1 == 0)
+            if (this.currentDigOut1 == channel1)
                 this.saveButton.Enabled = false;
             else
                 this.saveButton.Enabled = true;
-            this.digOut1 = 0;
+            this.digOut1 = channel1;
         }
 
         private void chan2Label_Click(object sender, EventArgs e)
         {
             this.channelSelect.Value = 1;
-            if (this.currentDigOut1 == 1)
+            if (this.currentDigOut1 == channel2)
                 this.saveButton.Enabled = false;
             else
                 this.saveButton.Enabled = true;
-            this.digOut1 = 1;
+            this.digOut1 = channel2;
         }
             
        

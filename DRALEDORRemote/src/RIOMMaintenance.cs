@@ -294,7 +294,7 @@ namespace DRALEDORRemote
             this.Invoke(new MethodInvoker(() => { statusLabel.Text = ""; })); ;
             this.Invoke(new MethodInvoker(() => { progressBar.Style = ProgressBarStyle.Continuous; }));
             // This is where the panels are re-enabled after a listing, upload or delete.
-            // populatePayloadList has no completion handler of its own.
+            // populatePayloadList's own completion handler acts only when the listing fails.
             this.Invoke(new MethodInvoker(() => { changeButtons(true); })); 
         }
 

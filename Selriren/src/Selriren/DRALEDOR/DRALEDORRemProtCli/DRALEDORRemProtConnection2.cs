@@ -2007,8 +2007,9 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli
 					{
 						// This is raised before every attempt, including each retry after a failed
 						// Open, so a handler may see "Waiting" many times in a row. OnConnect also
-						// clears both in/out flags. A reconnect after the server drops the link
-						// therefore starts with no pending response.
+						// clears the in/out flags (the transmit flag only while no send holds the
+						// writer). A reconnect after the server drops the link therefore starts
+						// with no pending response.
 						connection.OnConnect("Waiting");
 
 						if (Open(ipAddress) == true)

@@ -60,16 +60,7 @@ namespace DRALEDORRemote
         {
             BackgroundWorker winscpListWorker = new BackgroundWorker();
             winscpListWorker.DoWork += new DoWorkEventHandler(identifyPayloads_DoWork);
-            winscpListWorker.RunWorkerCompleted += (s, args) =>
-            {
-                if (args.Error != null)
-                {
-                    statusLabel.Text = "";
-                    progressBar.Style = ProgressBarStyle.Continuous;
-                    changeButtons(true);
-                    MessageBox.Show(this, "Unable to identify Payloads on the Controller: " + args.Error.Message);
-                }
-            };
+            winscpListWorker.RunWorkerCompleted += (s, args) => showWorkerError(args, "Unable to identify Payloads on the Controller: ");
             // Panels stay disabled until updatePayloadList finishes, so no action can run against
             // a half-built list.
             changeButtons(false);
@@ -108,6 +99,22 @@ namespace DRALEDORRemote
                 deletePanel.Enabled = false;
                 programPanel.Enabled = false;
             }
+        }
+
+        /// <summary>
+        /// When a worker failed, clears the status, gives the panels and buttons back and shows the
+        /// message with the error. Returns whether it failed. Runs on the UI thread.
+        /// </summary>
+        private bool showWorkerError(RunWorkerCompletedEventArgs e, string message)
+        {
+            if (e.Error == null)
+                return false;
+            statusLabel.Text = "";
+            progressBar.Style = ProgressBarStyle.Continuous;
+            changeButtons(true);
+            toggleButtons(true);
+            MessageBox.Show(this, message + e.Error.Message);
+            return true;
         }
 
         //Wraps a value in single quotes for the remote shell.
@@ -161,15 +168,8 @@ namespace DRALEDORRemote
 
         private void uploadWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Error != null)
-            {
-                changeButtons(true);
-                statusLabel.Text = "";
-                progressBar.Style = ProgressBarStyle.Continuous;
-                toggleButtons(true);
-                MessageBox.Show(this, "Upload of the Payload(s) failed: " + e.Error.Message);
+            if (showWorkerError(e, "Upload of the Payload(s) failed: "))
                 return;
-            }
 
             MessageBox.Show(this, "Upload of the new Payload(s) has been completed");
 
@@ -472,17 +472,7 @@ namespace DRALEDORRemote
 
                         BackgroundWorker programWorker = new BackgroundWorker();
                         programWorker.DoWork += new DoWorkEventHandler(programWorker_DoWork);
-                        programWorker.RunWorkerCompleted += (s, args) =>
-                        {
-                            if (args.Error != null)
-                            {
-                                statusLabel.Text = "";
-                                progressBar.Style = ProgressBarStyle.Continuous;
-                                changeButtons(true);
-                                toggleButtons(true);
-                                MessageBox.Show(this, "Programming of RIOMs failed: " + args.Error.Message);
-                            }
-                        };
+                        programWorker.RunWorkerCompleted += (s, args) => showWorkerError(args, "Programming of RIOMs failed: ");
                         programWorker.RunWorkerAsync();
                     }
                 }
@@ -718,16 +708,7 @@ namespace DRALEDORRemote
 
                     BackgroundWorker programWorker = new BackgroundWorker();
                     programWorker.DoWork += new DoWorkEventHandler(deleteWorker_DoWork);
-                    programWorker.RunWorkerCompleted += (s, args) =>
-                    {
-                        if (args.Error != null)
-                        {
-                            statusLabel.Text = "";
-                            progressBar.Style = ProgressBarStyle.Continuous;
-                            toggleButtons(true);
-                            MessageBox.Show(this, "Removal of the Payload(s) failed: " + args.Error.Message);
-                        }
-                    };
+                    programWorker.RunWorkerCompleted += (s, args) => showWorkerError(args, "Removal of the Payload(s) failed: ");
                     programWorker.RunWorkerAsync();
                 }
             }

@@ -166,6 +166,17 @@ namespace XMLObjectCS
         }
 
 
+        ///<summary>Moves the reader from an element that is not self-closing, or from one of its
+        /// attributes, past its content to its own end tag.</summary>
+        protected static void SkipToEndElement(System.Xml.XmlReader input)
+        {
+            input.MoveToElement();
+            int depth = input.Depth;
+            while (input.Read() && !(input.NodeType == System.Xml.XmlNodeType.EndElement && input.Depth == depth))
+            {
+            }
+        }
+
         ///<summary>This will build the string representation of a value by using the string representation of
         /// the value or Object that is being used to store the value in memory.  The default behaviour will
         /// be to call a method using the general format "G".</summary>

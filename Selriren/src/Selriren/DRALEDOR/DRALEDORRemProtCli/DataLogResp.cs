@@ -49,13 +49,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli
 				}
 			// A leaf with an explicit end tag: move past any content and stop on its end tag
 			if ( isNotEmptyTag )
-				{
-				input.MoveToElement() ;
-				int depth = input.Depth ;
-				while ( input.Read() && !( input.NodeType == XmlNodeType.EndElement && input.Depth == depth ) )
-					{
-					}
-				}
+				SkipToEndElement( input ) ;
 			}
 	}
 }

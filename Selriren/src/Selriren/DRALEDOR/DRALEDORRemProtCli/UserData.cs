@@ -58,13 +58,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtCli
 
 		// Consume any content up to this element's own end tag
 			if ( isNotEmptyTag )
-				{
-				input.MoveToElement() ;
-				int depth = input.Depth ;
-				while ( input.Read() && !( input.NodeType == XmlNodeType.EndElement && input.Depth == depth ) )
-					{
-					}
-				}
+				SkipToEndElement( input ) ;
 			}
 	}
 }

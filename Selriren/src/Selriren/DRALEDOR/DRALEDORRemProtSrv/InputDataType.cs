@@ -47,11 +47,7 @@ namespace Selriren.DRALEDOR.DRALEDORRemProtSrv
       }
 
       if(!bIsEmpty)
-      {
-        input.MoveToElement();
-        int depth = input.Depth;
-        while(input.Read() && !(input.NodeType == XmlNodeType.EndElement && input.Depth == depth)) {}
-      }
+        SkipToEndElement(input);
     }
   }
 

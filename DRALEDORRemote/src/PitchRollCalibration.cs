@@ -506,7 +506,8 @@ namespace DRALEDORRemote
                 // No goto or home is requested here. The only trigger for the next run is the CW
                 // limit status reporting "1".
                 case "scan":
-                    // set our commands and start the scan
+                    // start manual control, then set its speed and direction to start the scan
+                    this.remoteConnection.SendCmdReq("mc", null);
                     this.remoteConnection.SendUpdateCmdParm("mc", "motor", "slow");
                     this.remoteConnection.SendUpdateCmdParm("mc", "motor", "az-cw");
 

@@ -478,7 +478,7 @@ namespace DRALEDORRemote
                     remoteConnection.SendSatListSave(satList);
 
                     remoteConnection.SendSatListReq();
-
+                    e.Result = satList;
 
                 }
             }
@@ -667,6 +667,7 @@ namespace DRALEDORRemote
                     remoteConnection.SendSatListSave(satList);
 
                     remoteConnection.SendSatListReq();
+                    e.Result = satList;
                 }
                 else
                 {
@@ -684,8 +685,9 @@ namespace DRALEDORRemote
 
         void importTLEWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Profiles are updated from satListData as it stands when the worker completes. This
-            // handler runs on the UI thread, so the message box and list reads are on that thread.
+            // Profiles are updated from the list the import sent, since the controller's reply may
+            // not be in yet, or from satListData when the import sent none. This handler runs on
+            // the UI thread, so the message box and list reads are on that thread.
             if (hasTLE)
             {
                 List<List<int>> TLESetLocation = new List<List<int>>();
@@ -713,13 +715,16 @@ namespace DRALEDORRemote
                         }
                     }
 
-                    for (int i = 0; i < satListData.Count; i++)
+                    List<SatelliteItem> importedList = satListData.ToList();
+                    if (e.Error == null && e.Result != null)
+                        importedList = ((SatEntryList)e.Result).m_Items.Select(item => new SatelliteItem(item)).ToList();
+                    for (int i = 0; i < importedList.Count; i++)
                     {
                         int satCatalog;
                         // IDs are compared as integers here, so "01234" matches a profile holding
                         // 1234. An ID that fails to parse on either side becomes 0 and matches the
                         // other side's 0.
-                        Int32.TryParse(satListData[i].ID.ToString(), out satCatalog);
+                        Int32.TryParse(importedList[i].ID.ToString(), out satCatalog);
                         for (int j = 0; j < TLESetLocation.Count; j++)
                         {
                             if (TLESetLocation[j][1] == satCatalog)
@@ -730,12 +735,12 @@ namespace DRALEDORRemote
                                 {
                                     if (currentCSF.m_CsSets[TLESetLocation[j][0]].m_CsPairs[k].m_CsItemConfig.getValue() == "SatTLELine1")
                                     {
-                                        currentCSF.m_CsSets[TLESetLocation[j][0]].m_CsPairs[k].m_CsItemValue.setValue(satListData[i].TLE1);
+                                        currentCSF.m_CsSets[TLESetLocation[j][0]].m_CsPairs[k].m_CsItemValue.setValue(importedList[i].TLE1);
                                         TLE1Found = true;
                                     }
                                     if (currentCSF.m_CsSets[TLESetLocation[j][0]].m_CsPairs[k].m_CsItemConfig.getValue() == "SatTLELine2")
                                     {
-                                        currentCSF.m_CsSets[TLESetLocation[j][0]].m_CsPairs[k].m_CsItemValue.setValue(satListData[i].TLE2);
+                                        currentCSF.m_CsSets[TLESetLocation[j][0]].m_CsPairs[k].m_CsItemValue.setValue(importedList[i].TLE2);
                                         TLE2Found = true;
                                     }
                                     if (TLE1Found && TLE2Found)

@@ -327,8 +327,8 @@ namespace Selriren.DRALEDOR.VisualControls
             else
             {
                 // masterDec is only ever set to "directory", so the dialog stays open after
-                // listing and the code below does not run.
-                if (masterDec == "directory") return;
+                // listing, and the code below runs only to show a listing error.
+                if (masterDec == "directory" && goodFTP) return;
                 if (goodFTP == false && masterDec != "program")
                 {
                     MessageBox.Show(this, "Error in FTP:\n" + errorFTP);

@@ -353,8 +353,9 @@ namespace Selriren.DRALEDOR.VisualControls
             else
             {
                 // A successful listing returns here without setting DialogResult, so the dialog
-                // stays open for selection. The bar style is left unchanged.
-                if (masterDec == "directory")
+                // stays open for selection. The bar style is left unchanged. A failed listing
+                // shows its error.
+                if (masterDec == "directory" && this.goodFTP)
                     return;
                 else if ((!this.goodFTP) && (masterDec != "program"))
                 {

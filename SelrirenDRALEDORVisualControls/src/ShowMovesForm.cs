@@ -1220,7 +1220,10 @@ namespace Selriren.DRALEDOR.VisualControls
                         jogpol2 = jogPolDir2.Text;
                         jogpol3 = jogPolDir3.Text;
                         
-                        backgroundWorker2.RunWorkerAsync();
+                        // A run stopped while its worker still sleeps in a step goes on with
+                        // these directions, since stopAll is false again.
+                        if (!backgroundWorker2.IsBusy)
+                            backgroundWorker2.RunWorkerAsync();
                     }
                     else
                     {

@@ -130,7 +130,7 @@ namespace DRALEDORRemote.Tests
             }
         }
 
-        static string Pair(ConfigSetFile file, string set, string item)
+        internal static string Pair(ConfigSetFile file, string set, string item)
         {
             ConfigSet found = file.m_CsSets.FirstOrDefault(s => s.m_CsName.getValue() == set);
             if (found == null) return null;

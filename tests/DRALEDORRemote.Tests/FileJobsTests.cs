@@ -272,6 +272,28 @@ namespace DRALEDORRemote.Tests
         }
 
         [Fact]
+        public void ModuleDialogsShowAFailedListing()
+        {
+            // Without /root on the controller, WinSCP's "cd /root" fails before the listing.
+            Directory.Delete(Path.Combine(files, "root"), true);
+            TestUi.Run(() =>
+            {
+                List<string> told = new List<string>();
+                using (MainFormTests.Answer("MessageBoxForm", box => { told.Add(Field<string>(box, "msgbox_text")); box.DialogResult = DialogResult.OK; }))
+                {
+                    ModDownload download = new ModDownload("127.0.0.1");
+                    ModRemove remove = new ModRemove("127.0.0.1");
+                    download.Show();
+                    remove.Show();
+                    Assert.True(TestUi.PumpUntil(() => told.Count == 2));
+                    Assert.All(told, text => Assert.Equal("Error in FTP:\nError changing directory to '/root'.", text));
+                    download.Close();
+                    remove.Close();
+                }
+            });
+        }
+
+        [Fact]
         public void PowerOffThenOnReachesTheSwitch()
         {
             Process xport = Process.Start(new ProcessStartInfo("python3", "XPortSwitch/xport_switch.py")

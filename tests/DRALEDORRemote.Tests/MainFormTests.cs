@@ -53,7 +53,7 @@ namespace DRALEDORRemote.Tests
         }
 
         /// <summary>Answers each modal window of the named type with the action, as the user would.</summary>
-        static Timer Answer(string type, Action<Form> answer)
+        internal static Timer Answer(string type, Action<Form> answer)
         {
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += delegate
@@ -243,6 +243,17 @@ namespace DRALEDORRemote.Tests
                     }))
                         TestUi.Call(TestUi.Field<PictureBox>(form, "pictureBox1"), "OnClick", EventArgs.Empty);
                     Assert.Equal(rows.Select(r => string.Join("\t", r) + "\t"), File.ReadAllLines(file).Skip(2));
+
+                    // A jog run stopped and started again while its worker still sleeps in a step runs on.
+                    TestUi.Field<CheckBox>(form, "useJogMoves").Checked = true;
+                    TestUi.Field<ComboBox>(form, "jogAzDir1").SelectedItem = "CW";
+                    TestUi.Field<TextBox>(form, "jogTimeDelay1").Text = "1000";
+                    Button jog = TestUi.Field<Button>(form, "button4"), stop = TestUi.Field<Button>(form, "stopButton");
+                    jog.PerformClick();
+                    stop.PerformClick();
+                    jog.PerformClick();
+                    stop.PerformClick();
+                    Assert.True(TestUi.PumpUntil(() => !TestUi.Field<System.ComponentModel.BackgroundWorker>(form, "backgroundWorker2").IsBusy));
                     main.Close();
                 }
             });

@@ -84,7 +84,10 @@ namespace DRALEDORRemote.Tests
                 "2 41001 101.5000 200.0000 0001000  90.0000 270.0000 14.19500000123450",
                 "TEST OLD",
                 "1 00901U 64063C   24001.50000000  .00000300  00000-0  30000-3 0  9990",
-                "2 00901  32.8000 100.0000 0010000  45.0000 315.0000 14.00000000123450" });
+                "2 00901  32.8000 100.0000 0010000  45.0000 315.0000 14.00000000123450",
+                "HOTBIRD 13C",
+                "1 28924U 05052A   24001.50000000  .00000100  00000-0  50000-4 0  9990",
+                "2 28924   0.0500 200.0000 0001000  90.0000 270.0000  1.00270000123450" });
             TestUi.Run(() =>
             {
                 using (ControllerSession s = new ControllerSession())
@@ -101,20 +104,29 @@ namespace DRALEDORRemote.Tests
                     // Counts the list replies once the window has shown them.
                     int replies = 0;
                     main.remote.SatListRespEvent += delegate { replies++; };
+                    ConfigSetFile profiles = null;
+                    main.remote.ConfigSetRespEvent += (o, e) => profiles = e.ConfigSetResp.m_ConfigSetFile;
 
-                    // Append adds both, Append again matches both, Overwrite keeps only the file's.
-                    // The controller's profiles hold TLE lines, so each import offers to update them.
-                    foreach (Tuple<string, int> import in new[] { Tuple.Create("Append to List", 6), Tuple.Create("Append to List", 6), Tuple.Create("Overwrite List", 2) })
+                    // Append adds two and matches Hotbird 13C, Append again matches all three,
+                    // Overwrite keeps only the file's. The controller's profiles hold TLE lines, so
+                    // each import offers to update them: Yes at the first, answered while the
+                    // controller holds back its list reply.
+                    foreach (Tuple<string, int, string> import in new[] { Tuple.Create("Append to List", 6, "Yes"), Tuple.Create("Append to List", 6, "No"), Tuple.Create("Overwrite List", 3, "No") })
                     {
-                        Answer(f => { foreach (ComboBox name in All<ComboBox>(f).Where(c => c.DropDownStyle == ComboBoxStyle.DropDown)) name.Text = file; }, "Open", import.Item1, "No");
-                        // The import's list reply may come while the TLE question is open.
+                        int answered = 0;
+                        Answer(f => { answered++; foreach (ComboBox name in All<ComboBox>(f).Where(c => c.DropDownStyle == ComboBoxStyle.DropDown)) name.Text = file; }, "Open", import.Item1, import.Item3);
                         int before = replies;
-                        ((Button)Field(main.satList, "importTLEButton")).PerformClick();
+                        lock (Field(s.Server, "sync"))
+                        {
+                            ((Button)Field(main.satList, "importTLEButton")).PerformClick();
+                            Assert.True(TestUi.PumpUntil(() => answered == 3), import.Item1);
+                        }
                         Assert.True(TestUi.PumpUntil(() => replies > before), import.Item1);
                         Assert.Equal(import.Item2, rows().Length);
                         Assert.Contains("TEST POLAR 101.50 41001", rows());
                         Assert.Contains("TEST OLD 32.80 00901", rows());
                     }
+                    Assert.True(TestUi.PumpUntil(() => profiles != null && ConfigurationTests.Pair(profiles, "Hotbird", "SatTLELine2") == "2 28924   0.0500 200.0000 0001000  90.0000 270.0000  1.00270000123450"));
                     main.Close();
                 }
             });
@@ -219,6 +231,8 @@ namespace DRALEDORRemote.Tests
                     Call(form, "startButton_Click", null, EventArgs.Empty);
                     Assert.True(TestUi.PumpUntil(() => ((Timer)Field(form, "dataCollector")).Enabled, 60000));
                     Assert.Equal("2", s.Server.Config("ManualControlAzSpeed"));
+                    // The sweep runs under manual control.
+                    Assert.True(TestUi.PumpUntil(() => s.Server.Variable("curCommand") == "mc"));
                     Call(form, "stopButton_Click", null, EventArgs.Empty);
                     Assert.True(TestUi.PumpUntil(() => s.Server.Config("ManualControlAzSpeed") == "1"), s.Server.Config("ManualControlAzSpeed"));
                     // After STOP the CW limit finishes nothing.

@@ -480,6 +480,7 @@ namespace DRALEDORRemote
                     remoteConnection.SendSatListReq();
                     e.Result = satList;
 
+
                 }
             }
             else
@@ -715,7 +716,7 @@ namespace DRALEDORRemote
                         }
                     }
 
-                    List<SatelliteItem> importedList = satListData.ToList();
+                    IList<SatelliteItem> importedList = satListData;
                     if (e.Error == null && e.Result != null)
                         importedList = ((SatEntryList)e.Result).m_Items.Select(item => new SatelliteItem(item)).ToList();
                     for (int i = 0; i < importedList.Count; i++)

@@ -142,6 +142,13 @@ namespace DRALEDORRemote.Tests
             });
         }
 
+        /// <summary>Whether a module dialog's listing worker has finished. Under Mono a dialog closed
+        /// before the worker's last Invoke loses its handle, and the worker's error box then blocks a later test.</summary>
+        static bool Listed(Form dialog)
+        {
+            return !Field<System.ComponentModel.BackgroundWorker>(dialog, "backgroundWorker1").IsBusy;
+        }
+
         [Fact]
         public void ModDownloadListsControllerModules()
         {
@@ -151,7 +158,7 @@ namespace DRALEDORRemote.Tests
                 dialog.Show();
                 ComboBox types = Field<ComboBox>(dialog, "modType");
                 ComboBox names = Field<ComboBox>(dialog, "modSpec");
-                Assert.True(TestUi.PumpUntil(() => types.Items.Contains("Module")));
+                Assert.True(TestUi.PumpUntil(() => Listed(dialog)));
                 types.SelectedItem = "Module";
                 Assert.Equal(new[] { "beacon.mod", "modem.mod" }, names.Items.Cast<string>());
                 names.SelectedIndex = 1;
@@ -171,8 +178,7 @@ namespace DRALEDORRemote.Tests
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
                 if (top is ModDownload || top is ModRemove)
                 {
-                    // Under Mono a closed dialog loses its handle: wait until the listing worker made its last Invoke.
-                    if (!Field<ComboBox>(top, "modType").Items.Contains(type) || Field<System.ComponentModel.BackgroundWorker>(top, "backgroundWorker1").IsBusy) return;
+                    if (!Listed(top)) return;
                     Field<ComboBox>(top, "modType").SelectedItem = type;
                     Field<ComboBox>(top, "modSpec").SelectedItem = module;
                     Field<Button>(top, top is ModDownload ? "downloadButton" : "removeButton").PerformClick();
@@ -242,8 +248,7 @@ namespace DRALEDORRemote.Tests
                 };
                 download.Show();
                 remove.Show();
-                Assert.True(TestUi.PumpUntil(() => Field<ComboBox>(download, "modType").Items.Count == 3
-                    && Field<ComboBox>(remove, "modType").Items.Count == 4));
+                Assert.True(TestUi.PumpUntil(() => Listed(download) && Listed(remove)));
                 Assert.Equal(new[] { "beacon.mod", "modem.mod", "gps.mod" }, listed(download, "Module"));
                 Assert.Equal(new[] { "ShowMovement.exe", "notes.txt" }, listed(download, "General"));
                 Assert.Equal(new[] { "magCalc" }, listed(download, "Process"));
@@ -263,7 +268,7 @@ namespace DRALEDORRemote.Tests
                 {
                     ModDownload dialog = new ModDownload("127.0.0.1");
                     dialog.Show();
-                    Assert.True(TestUi.PumpUntil(() => Field<ComboBox>(dialog, "modType").Items.Contains("Module")));
+                    Assert.True(TestUi.PumpUntil(() => Listed(dialog)));
                     Field<Button>(dialog, "downloadButton").PerformClick();
                     Assert.Equal(DialogResult.None, dialog.DialogResult);
                     dialog.Close();
